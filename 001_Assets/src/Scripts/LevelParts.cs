@@ -1,7 +1,10 @@
 using UnityEngine;
 
-public class LevelParts
+public class LevelParts : System.Collections.Generic.List<LevelPart>
 {
+	// brick shortcuts of 1XXLevels.cs (using static LevelParts)
+	public const BT R = BT.Reg, B = BT.Bhb, NS = BT.NoS, AG = BT.Cag, CU = BT.Cup, CU2 = BT.Cup2;
+	public const BT H1 = BT.Hon1, H2 = BT.Hon2, H3 = BT.Hon3, HB2 = BT.HBe2;
 	public static Vector3 LeftPos = new Vector3(-100, 0, 0);
 	public static Vector3 RightPos = new Vector3(100, 0, 0);
 	public static Vector3 TopPos = new Vector3(0, 150, 0);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using MagicMerge;
 using UnityEngine;
 
 public abstract class GameCondition

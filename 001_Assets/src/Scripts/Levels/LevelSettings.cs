@@ -27,7 +27,7 @@ public abstract class LevelSettings
             Red,Grn,Orn,Blu,Yel,Pur
         };
 
-    public CandyInfo[] SpawnSet5Colors =
+    public static CandyInfo[] SpawnSet5Colors =>
         new CandyInfo[]
         {
             Red,Grn,Orn,Blu,Yel
@@ -47,8 +47,8 @@ public abstract class LevelSettings
 
     public List<int> StarsCondition = new List<int>() { 100, 200, 500 };
 
-    public List<LevelPart> LevelParts =
-        new List<LevelPart>();
+    public LevelParts LevelParts =
+        new LevelParts();
 
     protected LevelSettings Instance;
 

@@ -8,6 +8,7 @@
 /// </summary>
 public class CollectHoneyBearsLS : LevelSettings
 {
+    public new CandyInfo[] SpawnSet5Colors = LevelSettings.SpawnSet5Colors;
     public CollectHoneyBearsLS()
     {
         this.Type = LevelType.HoneyBears;

@@ -8,6 +8,7 @@
 /// </summary>
 public class FindBearsLevelSettings : LevelSettings
 {
+    public new CandyInfo[] SpawnSet5Colors = LevelSettings.SpawnSet5Colors;
     public FindBearsLevelSettings()
     {
         this.Type = LevelType.FrozenBears;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Match3.Scripts.Levels;
 
 public class Level81 : CollectHoneyBearsLS
 {		 

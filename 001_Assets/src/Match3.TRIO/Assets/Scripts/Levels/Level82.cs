@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Match3.Scripts.Levels;
 
 public class Level82 : CollectChocolateLevelSettings
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Match3.Scripts.Levels;
 
 public class Level84 : PullBearsLevelSettings
 {	

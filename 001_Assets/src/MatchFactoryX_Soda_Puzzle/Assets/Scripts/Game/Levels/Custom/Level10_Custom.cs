@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Assets.Scripts.Game.Helpers;
 
 public class Level10 : PullBearsLevelSettings
 {

@@ -1,0 +1,12 @@
+public enum CandyColor
+{
+    None,
+    Random,
+    Yellow,
+    Blue,
+    DarkBlue,
+    Green,
+    Orange,
+    Red,
+    Purple
+}

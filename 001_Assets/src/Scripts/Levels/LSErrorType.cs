@@ -1,0 +1,13 @@
+/// <summary>
+/// what LevelSettings.AreValid finds wrong in a level
+/// </summary>
+public enum LSErrorType
+{
+    NoErrors,
+    WrongLevelType,
+    TooManyLevelParts,
+    OddBearTargetCells,
+    TooManyLevelRegions,
+    NoSodaPositions,
+    OddSodaSettings
+}

@@ -1,0 +1,10 @@
+public enum LevelType
+{
+    None,
+    JellyBears,
+    Chocolate,
+    Gum,
+    Bottles,
+    FrozenBears,
+    HoneyBears
+}

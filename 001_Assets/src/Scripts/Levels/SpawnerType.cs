@@ -1,0 +1,5 @@
+public enum SpawnerType
+{
+    None,
+    Bottles
+}
