@@ -1,4 +1,4 @@
-// Stand-in for the game's servers (gamesocial.example/social and /servertime, sync-server.example/sodadatasync,
+// Stand-in for the game's servers (gamesocial.example/social, /servertime and /promo, sync-server.example/sodadatasync,
 // messaging.example/socialmessaging): one HTTP listener on 127.0.0.1, all data in memory, matched on the path only.
 using System;
 using System.Collections.Generic;
@@ -53,6 +53,9 @@ namespace GameServerStandIn
         private bool _disposed;
 
         public string Url { get; private set; }
+        // gamesocial.example/promo (PromoController): the promos on offer, one a line "name|link|text", from promo.txt
+        public string Promos { get; set; } = File.Exists(Path.Combine(AppContext.BaseDirectory, "promo.txt"))
+            ? File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "promo.txt")) : string.Empty;
         public int Port { get; private set; }
 
         private GameServer(int port)
@@ -226,6 +229,7 @@ namespace GameServerStandIn
                         case "/servertime": return ServerTime(form);
                         case "/sodadatasync": return DataSync(form);
                         case "/socialmessaging": return SocialMessaging(form);
+                        case "/promo": return Promos;
                     }
                 }
                 status = 404;

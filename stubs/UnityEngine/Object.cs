@@ -165,7 +165,13 @@ namespace UnityEngine
                 if (type == typeof(RectTransform) && !(tr is RectTransform)) { var rt = new RectTransform(); rt.CopyFrom(tr); SetTransform(rt); }
                 return tr;
             }
-            Component c = (Component)Activator.CreateInstance(type, true);
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (Type needed in r.Types) if (GetComponent(needed) == null) AddComponent(needed);
+            // like Unity, a component without a parameterless constructor is still created
+            Component c = type.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, Type.EmptyTypes) != null
+                ? (Component)Activator.CreateInstance(type, true)
+                : (Component)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+            if (c is Behaviour created) created.enabledFlag = true;
             c.go = this;
             components.Add(c);
             if (c is Behaviour b) Runtime.Refresh(b);

@@ -1,13 +1,9 @@
-using SocialPlatforms;
-using SocialPlatforms.Boards;
-using SocialPlatforms.Challenges;
-using SocialPlatforms.Friends;
-using SocialPlatforms.Invites;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using Button = UnityEngine.UI.Button;
 using Vexe.Runtime.Extensions;
 
 public class MapForm : FocusedForm, ILivesGoldPanel

@@ -1,11 +1,8 @@
-using SocialConnector.GoogleApi;
-using SocialPlatforms.Challenges;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Facebook.Unity;
-using SocialPlatforms.Rewards;
 using Vexe.Runtime.Extensions;
 
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using UnityEngine;
 using UnityEngine.UI;
+using Button = UnityEngine.UI.Button;
 
 public class BuyCoinsFormUI : FormUI, IShopWindow {
 	private Image _backgroundMask;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -18,21 +19,45 @@ public class LocalizationManager
         get { return _instance ?? (_instance = new LocalizationManager()); }
     }
 
+    /// <summary>
+    /// raised after ChangeLanguage has loaded the strings of another language
+    /// </summary>
+    public event Action OnLanguageChange;
+
+    private LanguageType _language;
+
     private LocalizationManager()
     {
         Load(DefaultLanguage);
     }
 
-    private void Load(string language)
+    /// <summary>
+    /// loads the strings of the language and tells the listeners; a language without strings is refused (logged)
+    /// </summary>
+    public void ChangeLanguage(LanguageType language)
     {
-        _strings.Clear();
+        if (language == _language || !Load(language == LanguageType.ukr ? "uk" : DefaultLanguage))
+        {
+            return;
+        }
+
+        _language = language;
+        if (OnLanguageChange != null)
+        {
+            OnLanguageChange();
+        }
+    }
+
+    private bool Load(string language)
+    {
         TextAsset asset = Resources.Load<TextAsset>("Localization/" + language);
         if (asset == null)
         {
             Debug.LogError("no localization for language " + language);
-            return;
+            return false;
         }
 
+        _strings.Clear();
         foreach (string rawLine in asset.text.Split('\n'))
         {
             string line = rawLine.TrimEnd('\r');
@@ -41,6 +66,8 @@ public class LocalizationManager
                 continue;
             _strings[line.Substring(0, separator).Trim()] = line.Substring(separator + 1).Replace("\\n", "\n");
         }
+
+        return true;
     }
 
     /// <summary>

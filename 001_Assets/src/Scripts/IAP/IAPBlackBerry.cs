@@ -42,6 +42,6 @@ public class IAPBlackBerry : IAPBase
 
     void OnPurchaseFailed(BlackBerryIAP.ErrorEventArgs args)
     {
-        Shop.OnPurchaseFailed(CurrBuyProducts.Dequeue(), args.ErrorText, args.Error);
+        Shop.OnPurchaseFailed(CurrBuyProducts.Dequeue(), args.ErrorText, args.Error == BlackBerryIAP.ErrorCode.AlreadyPurchased ? ErrorCode.AlreadyPurchased : (ErrorCode) args.Error);
     }
 }

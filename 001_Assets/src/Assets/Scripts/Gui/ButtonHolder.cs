@@ -8,7 +8,7 @@ public class ButtonHolder : MonoBehaviour
 
     public void RelocateButtons()
     {
-        var btns = gameObject.GetComponentsInChildren<Button>();
+        var btns = gameObject.GetComponentsInChildren<System.Button>();
         if (size == 0f || btns == null || btns.Length == 0)
             return;
 

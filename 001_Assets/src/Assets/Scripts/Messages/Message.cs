@@ -8,7 +8,8 @@ public class Message : SimpleSerializable, ISocialItem
     {
     }
 
-    public string Name;
+    public string Name { get; set; }
+    public string ID { get { return SenderId; } set { SenderId = value; } }
     public string SenderId;
     public string TargetId;
     public string Msg;

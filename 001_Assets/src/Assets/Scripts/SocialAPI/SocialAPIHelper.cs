@@ -56,7 +56,7 @@ public class SocialAPIHelper : MonoBehaviour {
     }
 
     public static void SendMessage(string targetID, string message, int levelToUnlock = 0) {
-        var msg = new SocialAPIMessage(SocialFeaturesHelper.SocialUserId, targetID, message, levelToUnlock: levelToUnlock);
+        var msg = new SocialAPIMessage(SocialFeaturesHelper.SocialUserId, targetID, message, messageArg: levelToUnlock);
         
         AddMessageToPack(msg);
     }

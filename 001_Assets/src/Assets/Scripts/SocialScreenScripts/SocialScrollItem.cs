@@ -1,10 +1,12 @@
+using System;
 using UnityEngine;
 
 public enum RequestType
 {
     Lives   = 0,
     Keys    = 1,
-    Inbox   = 2
+    Inbox   = 2,
+    None    = 3
 }
 
 public class SocialScrollItem : Button, IViewUpdate

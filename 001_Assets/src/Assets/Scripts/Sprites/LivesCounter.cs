@@ -23,7 +23,7 @@ public class LivesCounter : MonoBehaviour
             if (value == 4 && _currLives == MaxLives)
             {
                 _timer.LastEvent = DateTime.UtcNow;
-                PPManager.SetLastEventTime(TimeType.Lives, new DateTime());
+                PPManager.SetLastEventTime(TimeType.Lives, _timer.LastEvent);
             }
 
 	        _currLives = Mathf.Clamp(value, 0, MaxLives);

@@ -4,12 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-namespace System
-{
     public delegate void FrameAction(object obj, GameObject child);
 
     public delegate void FrameAction<in T>(T obj, GameObject child);
-}
 
 public interface IChildEventHandlerUI
 {

@@ -3,7 +3,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class LevelButton : Button
+public class LevelButton : System.Button
 {
 
     public SpriteRenderer[] starsRenderers;

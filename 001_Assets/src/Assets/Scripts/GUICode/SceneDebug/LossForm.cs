@@ -232,7 +232,7 @@ public class LossFormUI : FormUI
         _btnBuyMoves.interactable = false;
     }
     
-    public void SetTooltip(int f)
+    public void SetTooltip(float f)
     {
         var msgs = LossMsgs[GameController.I.GameRules.LevelType];
 

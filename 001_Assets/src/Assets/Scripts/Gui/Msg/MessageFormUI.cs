@@ -3,6 +3,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine.UI;
+using Button = UnityEngine.UI.Button;
 
 public class MessageFormUI : FormUI
 {

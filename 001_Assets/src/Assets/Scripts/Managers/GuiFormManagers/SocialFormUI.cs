@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Button = UnityEngine.UI.Button;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -8,7 +8,7 @@ public class HitFish : Hit {
 	public readonly CandyInfo FishInfo;
 	public Sprite FishSprite;
 
-	public HitFish(HitType type, Match match, GamePosition pos, GamePosition startPosition, CandyInfo fishInfo) : base(type, match, pos, Delay.None, 0, false)	{
+	public HitFish(HitType type, Match match, GamePosition pos, GamePosition startPosition, CandyInfo fishInfo) : base(type, match, pos, global::Delay.None, 0, false)	{
 		FishStartPosition = startPosition;
 		FishInfo = fishInfo;
 		var fishType = fishInfo.Type;
@@ -21,7 +21,7 @@ public class HitFish : Hit {
 
 	static HitFish() {
 		var fishSpriteName = new Dictionary<ElementType, Dictionary<CandyColor, string>>();
-		fishSpriteName.Add(ElementType.BlueFish, new Dictionary<CandyColor, string> {
+		fishSpriteName.Add(ElementType.SuperFish, new Dictionary<CandyColor, string> {
 			{ CandyColor.Blue, "fish_blue" },
 			{ CandyColor.DarkBlue, "fish_darkblue" },
 			{ CandyColor.Green, "fish_green" },
@@ -30,7 +30,7 @@ public class HitFish : Hit {
 			{ CandyColor.Red, "fish_red" },
 			{ CandyColor.Yellow, "fish_yellow" },
 		});
-		fishSpriteName.Add(ElementType.DominoFish, new Dictionary<CandyColor, string> {
+		fishSpriteName.Add(ElementType.SuperDoubleMatch3, new Dictionary<CandyColor, string> {
 			{ CandyColor.Blue, "dm3_fish_blue" },
 			{ CandyColor.DarkBlue, "dm3_fish_darkblue" },
 			{ CandyColor.Green, "dm3_fish_green" },
@@ -39,7 +39,7 @@ public class HitFish : Hit {
 			{ CandyColor.Red, "dm3_fish_red" },
 			{ CandyColor.Yellow, "dm3_fish_yellow" },
 		});
-		fishSpriteName.Add(ElementType.PropHorizontalFish, new Dictionary<CandyColor, string> {
+		fishSpriteName.Add(ElementType.SuperFish3Color, new Dictionary<CandyColor, string> {
 			{ CandyColor.Blue, "m4h_fish_blue" },
 			{ CandyColor.DarkBlue, "m4h_fish_darkblue" },
 			{ CandyColor.Green, "m4h_fish_green" },
@@ -48,7 +48,7 @@ public class HitFish : Hit {
 			{ CandyColor.Red, "m4h_fish_red" },
 			{ CandyColor.Yellow, "m4h_fish_yellow" },
 		});
-		fishSpriteName.Add(ElementType.PropVerticalFish, new Dictionary<CandyColor, string> {
+		fishSpriteName.Add(ElementType.SuperFishMatch4, new Dictionary<CandyColor, string> {
 			{ CandyColor.Blue, "m4v_fish_blue" },
 			{ CandyColor.DarkBlue, "m4v_fish_darkblue" },
 			{ CandyColor.Green, "m4v_fish_green" },

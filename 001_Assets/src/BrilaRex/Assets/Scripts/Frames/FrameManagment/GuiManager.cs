@@ -472,7 +472,7 @@ public class GuiManager : MonoBehaviour
                         PromoOpenerForm.Show(
                             () =>
                             {
-                                ShowPromo(cb);
+                                ShowPromo(GuiMapForm); if (cb != null) cb();
                             }
                         );
                     };
@@ -516,7 +516,7 @@ public class GuiManager : MonoBehaviour
                     ShowLivesAndGold(
                         () =>
                         {
-                            GuiMenuOpener.Show();
+                            GuiMenuOpener.Show(cb);
                         }
                     );
                 };

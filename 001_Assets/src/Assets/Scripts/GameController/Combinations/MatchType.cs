@@ -1,0 +1,28 @@
+public enum MatchType
+{
+    None,
+    Match3,
+    Match4,
+    DoubleMatch3,
+    Match5,
+    ColoredMatch5,
+    Fish,
+    JellyBear,
+    Match5AndRegular,
+    ColoredMatch5AndRegular,
+    Match5AndFish,
+    Match5AndMatch4,
+    Match5AndDoubleMatch3,
+    Match5AndMatch5,
+    Match5AndColoredMatch5,
+    FishAndColoredMatch5,
+    Match4AndColoredMatch5,
+    DoubleMatch3AndColoredMatch5,
+    ColoredMatch5AndColoredMatch5,
+    Match4AndDoubleMatch3,
+    Match4AndMatch4,
+    DoubleMatch3AndDoubleMatch3,
+    FishAndMatch4,
+    FishAndFish,
+    FishAndDoubleMatch3
+}

@@ -1,0 +1,6 @@
+public enum HelperPosition
+{
+    Top,
+    Bottom,
+    Center
+}

@@ -1,0 +1,12 @@
+public enum HitType
+{
+    SingleCandyHit,
+    SingleCandyHitSpecial,
+    SimpleRemove,
+    SecondHit,
+    Fish,
+    FishAndDM3,
+    FishAndM4,
+    TouchNeighbour,
+    TouchNeighbourSpecial
+}

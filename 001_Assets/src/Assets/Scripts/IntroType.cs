@@ -1,0 +1,10 @@
+/// <summary>
+/// what a tutorial step shows
+/// </summary>
+public enum IntroType
+{
+    Match,
+    Goal,
+    Booster,
+    Info
+}

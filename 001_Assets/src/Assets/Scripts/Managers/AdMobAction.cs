@@ -1,0 +1,6 @@
+// Ad events sent to analytics as "AdMob:<action>[:error]".
+public enum AdMobAction
+{
+    InterstitialRequested,
+    InterstitialFailed
+}

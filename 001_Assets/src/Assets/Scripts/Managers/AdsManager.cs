@@ -1,0 +1,42 @@
+using UnityEngine;
+
+// Interstitial ads between levels; any coin-pack purchase (PlayerPrefs "Purchased") turns them off.
+public static class AdsManager
+{
+    private const string PurchasedKey = "Purchased";
+    private const int FirstLevelWithAds = 6;
+    private const int PlaysBetweenAds = 3;
+
+    private static int _playsSinceAd;
+
+    public static bool AdsEnabled { get; private set; }
+
+    public static void Init()
+    {
+        _playsSinceAd = 0;
+        UpdateAdsStatus();
+    }
+
+    public static void UpdateAdsStatus()
+    {
+        AdsEnabled = !PlayerPrefs.HasKey(PurchasedKey);
+    }
+
+    public static void DisableAds()
+    {
+        AdsEnabled = false;
+    }
+
+    public static void TryShowInterstitial(int level)
+    {
+        if (!AdsEnabled || level < FirstLevelWithAds || ++_playsSinceAd < PlaysBetweenAds)
+        {
+            return;
+        }
+
+        _playsSinceAd = 0;
+        GAMessageManager.AdMobAction(AdMobAction.InterstitialRequested);
+        // this build links no ad network: the request fails and nothing is shown
+        GAMessageManager.AdMobAction(AdMobAction.InterstitialFailed, "NoAdNetwork");
+    }
+}

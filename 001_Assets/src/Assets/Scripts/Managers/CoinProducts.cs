@@ -1,0 +1,6 @@
+// Things bought for coins (names sent to analytics).
+public enum CoinProducts
+{
+    MaxLives,
+    ContinueGame
+}

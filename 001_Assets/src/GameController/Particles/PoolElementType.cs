@@ -1,0 +1,8 @@
+public enum PoolElementType
+{
+    ParticleEffect,
+    Fish,
+    LightningChain,
+    Scores,
+    Stretcher
+}
