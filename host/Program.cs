@@ -8,6 +8,7 @@ using System.Text;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
+using Object = UnityEngine.Object;
 
 public static class Program
 {
@@ -67,7 +68,7 @@ public static class Program
         return 0;
     }
 
-    private static bool Run(string[] words)
+    public static bool Run(string[] words)
     {
         string arg = string.Join(" ", words.Skip(1));
         switch (words[0].ToLowerInvariant())
@@ -111,16 +112,78 @@ public static class Program
         return true;
     }
 
-    // A board cell is swiped through the engine's input, as a finger would: from the cell's screen point to its neighbour's.
+    // A board cell is swiped through the engine's input, as a finger would: from the cell's screen point to its
+    // neighbour's; then the board is let settle and printed.
     private static void Swipe(string[] words)
     {
-        Type fieldType = Type.GetType("GameField, Game");
-        if (fieldType == null)
+        GameField field = Object.FindObjectOfType<GameField>();
+        if (field == null || field.CandyField == null || words.Length < 4)
         {
-            Console.WriteLine("no board in this build");
+            Console.WriteLine("no board on screen (swipe <col> <row> <up|down|left|right>)");
             return;
         }
-        Console.WriteLine("no board on screen");
+        var from = new GamePosition(int.Parse(words[1]), int.Parse(words[2]));
+        GamePosition dir = words[3].ToLowerInvariant() switch
+        {
+            "up" => GamePosition.DirUp, "down" => GamePosition.DirDown, "left" => GamePosition.DirLeft, _ => GamePosition.DirRight
+        };
+        Runtime.Swipe(Camera.main.WorldToScreenPoint(GameField.CalcWorldPosition(from, 0f)),
+            Camera.main.WorldToScreenPoint(GameField.CalcWorldPosition(from + dir, 0f)));
+        Runtime.Advance(0.5f);
+        Runtime.RunUntil(() => !field.IsAnythingMoving() && !field.IsAnythingDestroying() && field.IsHitQueueEmpty(), 20f);
+        Runtime.Advance(1f);
+        Console.Write(Board(field));
+    }
+
+    // The board as a grid, top row first: a candy is its colour's letter and its kind (b1..b3 bottles, -|
+    // striped, * wrapped, f fish, @ colour bomb, c colouring, J jelly bear, s swirl); "/Xy" names a brick under it
+    // or in its place (first letters of the brick's type), "." a cell without either.
+    public static string Board(GameField field)
+    {
+        var sb = new StringBuilder();
+        for (int y = field.CandyField.Height; y >= 1; y--)
+        {
+            sb.Append(y.ToString().PadLeft(2) + " ");
+            for (int x = 1; x <= field.CandyField.Width; x++)
+            {
+                var pos = new GamePosition(x, y);
+                Candy candy = field.GetCandy(pos);
+                Brick brick = field.BricksField != null ? field.BricksField.GetBrick(pos) : null;
+                string cell = candy != null ? CandyCode(candy) : "";
+                if (brick != null && brick.ElementType != ElementType.RegularBrick)
+                {
+                    cell += "/" + new string(brick.ElementType.ToString().Where(char.IsUpper).Take(2).ToArray());
+                }
+                sb.Append((cell.Length == 0 ? "." : cell).PadRight(7));
+            }
+            sb.AppendLine();
+        }
+        sb.Append("   ");
+        for (int x = 1; x <= field.CandyField.Width; x++)
+        {
+            sb.Append(x.ToString().PadRight(7));
+        }
+        return sb.AppendLine().ToString();
+    }
+
+    private static string CandyCode(Candy candy)
+    {
+        string color = candy.Color == CandyColor.DarkBlue ? "D" : candy.Color.ToString().Substring(0, 1);
+        switch (candy.ElementType)
+        {
+            case ElementType.Regular: return color;
+            case ElementType.JellyBottle: return color + "b1";
+            case ElementType.JellyBottleX2: return color + "b2";
+            case ElementType.JellyBottleX3: return color + "b3";
+            case ElementType.SuperMatch4H: return color + "-";
+            case ElementType.SuperMatch4V: return color + "|";
+            case ElementType.SuperDoubleMatch3: return color + "*";
+            case ElementType.SuperMatch5: return "@";
+            case ElementType.SuperColoredMatch5: return color + "c";
+            case ElementType.JellyBear: return "J";
+            case ElementType.Swirl: return color + "s";
+            default: return color + "f";
+        }
     }
 
     // The active forms (objects carrying a Frame) with their texts, in hierarchy order.
@@ -131,7 +194,25 @@ public static class Program
         {
             Print(root, null, sb);
         }
-        return sb.ToString();
+        GameField field = Object.FindObjectOfType<GameField>();
+        if (field != null && field.CandyField != null && field.CandyField.Width > 0 && GameRules.I != null)
+        {
+            sb.AppendLine("[Board]");
+            sb.Append(Board(field));
+        }
+        // texts of objects of one name that follow each other (the map's level labels) share a line
+        var lines = new List<string>();
+        foreach (string line in sb.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries))
+        {
+            int colon = line.IndexOf(": ");
+            if (colon > 0 && lines.Count > 0 && lines[lines.Count - 1].StartsWith(line.Substring(0, colon + 2)))
+            {
+                lines[lines.Count - 1] += " " + line.Substring(colon + 2);
+                continue;
+            }
+            lines.Add(line);
+        }
+        return string.Join("\n", lines) + "\n";
     }
 
     private static void Print(GameObject go, string form, StringBuilder sb)
@@ -140,15 +221,23 @@ public static class Program
         {
             return;
         }
-        if (go.GetComponents<Component>().Any(c => c != null && IsFrame(c.GetType())))
+        Component frame = go.GetComponents<Component>().FirstOrDefault(c => c != null && IsFrame(c.GetType()));
+        if (frame != null)
         {
+            // a form is on screen while it is shown (Frame.IsActive)
+            if (!(bool) frame.GetType().GetProperty("IsActive").GetValue(frame))
+            {
+                return;
+            }
             form = go.name;
             sb.AppendLine("[" + form + "]");
         }
         Text text = go.GetComponent<Text>();
-        if (text != null && text.enabled && !string.IsNullOrEmpty(text.text))
+        TextMesh mesh = go.GetComponent<TextMesh>();
+        string shown = text != null && text.enabled ? text.text : mesh != null ? mesh.text : null;
+        if (!string.IsNullOrEmpty(shown))
         {
-            sb.AppendLine((form == null ? "" : "  ") + go.name + ": " + text.text.Replace("\n", " / "));
+            sb.AppendLine((form == null ? "" : "  ") + go.name + ": " + shown.Replace("\n", " / "));
         }
         for (int i = 0; i < go.transform.childCount; i++)
         {

@@ -385,7 +385,15 @@ namespace UnityEngine
             rotation = q * rotation;
         }
 
-        internal void CopyFrom(Transform o) { localPos = o.localPos; localRot = o.localRot; localScl = o.localScl; }
+        // takes the place of o in the hierarchy (a Transform turned into a RectTransform)
+        internal void CopyFrom(Transform o)
+        {
+            localPos = o.localPos; localRot = o.localRot; localScl = o.localScl;
+            parentT = o.parentT;
+            if (parentT != null) parentT.children[parentT.children.IndexOf(o)] = this;
+            children.AddRange(o.children);
+            foreach (Transform c in children) c.parentT = this;
+        }
 
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 

@@ -116,11 +116,14 @@ namespace UnityEngine
             return go;
         }
 
+        static bool gameLoaded;
         internal static Type FindType(string name)
         {
             lock (typeCache)
             {
                 if (typeCache.TryGetValue(name, out Type t)) return t;
+                // the game's scripts assembly (Unity's Assembly-CSharp) is named Game here: load it like the player does
+                if (!gameLoaded) { gameLoaded = true; try { Assembly.Load("Game"); } catch (System.IO.IOException) { } }
                 IEnumerable<Type> types = AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(x => x != null); } });
                 t = types.FirstOrDefault(x => x.FullName == name && typeof(Component).IsAssignableFrom(x))
                     ?? types.FirstOrDefault(x => x.Name == name && typeof(Component).IsAssignableFrom(x) && x.Assembly == typeof(Object).Assembly)

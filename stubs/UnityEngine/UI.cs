@@ -63,7 +63,9 @@ namespace UnityEngine.UI
     public class Selectable : UIBehaviour
     {
         public bool interactable { get; set; } = true;
-        public Graphic targetGraphic { get; set; }
+        Graphic graphic;
+        // as Unity's editor does when the component is added: the graphic on the same object by default
+        public Graphic targetGraphic { get { return graphic ?? (graphic = GetComponent<Graphic>()); } set { graphic = value; } }
         public Image image { get { return targetGraphic as Image; } set { targetGraphic = value; } }
         public virtual bool IsInteractable()
         {

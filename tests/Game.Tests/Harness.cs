@@ -30,3 +30,73 @@ public abstract class GameTest : IDisposable
         File.Delete(PrefsFile);
     }
 }
+
+// A test that starts the game the way the host does: the scene Main, then typed steps as a player gives them.
+public abstract class SceneTest : GameTest
+{
+    protected SceneTest()
+    {
+        Runtime.LoadScene("Main");
+        Runtime.Frame();
+        Assert.True(Runtime.RunUntil(() => Screen().Contains("Tap to continue"), 30f), Screen());
+    }
+
+    protected static string Screen()
+    {
+        return Program.Screen();
+    }
+
+    // taps the first active object of that name and lets the game run half a second, as the host's tap does
+    protected static void Tap(string name)
+    {
+        UnityEngine.GameObject target = Runtime.FindActive(name);
+        Assert.True(target != null, "no active " + name + " on screen:\n" + Screen());
+        Runtime.Tap(target);
+        Runtime.Advance(0.5f);
+    }
+
+    protected static void Wait(float seconds)
+    {
+        Runtime.Advance(seconds);
+    }
+
+    // from the start screen to the map
+    protected void OpenMap()
+    {
+        Tap("BackgroundMask");
+        Assert.True(Runtime.RunUntil(() => Screen().Contains("[Map]"), 10f), Screen());
+        Wait(1f);
+    }
+
+    // from the map: the level's button, then Play; the level's tutorial, if any, is closed
+    protected void PlayLevel(int level)
+    {
+        Tap("Level" + level);
+        Assert.True(Runtime.RunUntil(() => Screen().Contains("[PrepareForm]"), 10f), Screen());
+        Tap("btnPlay");
+        Assert.True(Runtime.RunUntil(() => Screen().Contains("[Board]"), 10f), Screen());
+        Wait(2f);
+        if (Screen().Contains("TutorialForm]"))
+        {
+            Tap("btnOk");
+            Wait(1f);
+        }
+    }
+
+    // swipes a board cell towards a neighbour and lets the board settle; returns the board printed after
+    protected static string Swipe(int col, int row, string dir)
+    {
+        var output = new System.IO.StringWriter();
+        System.IO.TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try
+        {
+            Program.Run(new[] { "swipe", col.ToString(), row.ToString(), dir });
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
+        return output.ToString();
+    }
+}

@@ -60,7 +60,8 @@ namespace DG.Tweening
     {
         public static void Kill(this Tween t, bool complete = false)
         {
-            if (t.parent == null)
+            // like DOTween, a null tween is let pass (DOTween logs it)
+            if (t != null && t.parent == null)
             {
                 t.Kill(complete);
             }
@@ -68,7 +69,7 @@ namespace DG.Tweening
 
         public static void Complete(this Tween t)
         {
-            if (t.parent == null)
+            if (t != null && t.parent == null)
             {
                 t.CompleteNow();
             }
@@ -76,13 +77,13 @@ namespace DG.Tweening
 
         public static T Pause<T>(this T t) where T : Tween
         {
-            t.isPlaying = false;
+            if (t != null) t.isPlaying = false;
             return t;
         }
 
         public static void Restart(this Tween t, bool includeDelay = true)
         {
-            if (t.parent == null)
+            if (t != null && t.parent == null)
             {
                 t.Restart();
             }
@@ -90,7 +91,7 @@ namespace DG.Tweening
 
         public static bool IsComplete(this Tween t)
         {
-            return t.isComplete;
+            return t != null && t.isComplete;
         }
 
         public static YieldInstruction WaitForCompletion(this Tween t)

@@ -721,7 +721,8 @@ public class GameField : MonoBehaviour
             return false;
         }
         GamePosition source = BricksField.GetNextAvailablePosition(pos);
-        if (source.Equals(GamePosition.Empty))
+        // nothing above, or a cell-less brick that candies do not cross (a block hole): new candies come here
+        if (source.Equals(GamePosition.Empty) || !BricksField.GetBrick(source).CanContainCandy())
         {
             if (brick.CheckFlag(BrickFlag.BlocksSpawn))
             {
