@@ -130,14 +130,14 @@ public static class Program
         Runtime.Swipe(Camera.main.WorldToScreenPoint(GameField.CalcWorldPosition(from, 0f)),
             Camera.main.WorldToScreenPoint(GameField.CalcWorldPosition(from + dir, 0f)));
         Runtime.Advance(0.5f);
-        Runtime.RunUntil(() => !field.IsAnythingMoving() && !field.IsAnythingDestroying() && field.IsHitQueueEmpty(), 20f);
+        Runtime.RunUntil(() => GameController.I.GameState == GameState.Player || TurnEvents.IsLevelFinished, 30f);
         Runtime.Advance(1f);
         Console.Write(Board(field));
     }
 
     // The board as a grid, top row first: a candy is its colour's letter and its kind (b1..b3 bottles, -|
-    // striped, * wrapped, f fish, @ colour bomb, c colouring, J jelly bear, s swirl); "/Xy" names a brick under it
-    // or in its place (first letters of the brick's type), "." a cell without either.
+    // striped, * wrapped, f fish, @ colour bomb, c colouring, J jelly bear, s swirl); "/Xyz" names a brick under it
+    // or in its place (its code in the level's brick matrix, BT), "." a cell without either.
     public static string Board(GameField field)
     {
         var sb = new StringBuilder();
@@ -152,7 +152,7 @@ public static class Program
                 string cell = candy != null ? CandyCode(candy) : "";
                 if (brick != null && brick.ElementType != ElementType.RegularBrick)
                 {
-                    cell += "/" + new string(brick.ElementType.ToString().Where(char.IsUpper).Take(2).ToArray());
+                    cell += "/" + brick.BT;
                 }
                 sb.Append((cell.Length == 0 ? "." : cell).PadRight(7));
             }
@@ -186,14 +186,18 @@ public static class Program
         }
     }
 
-    // The active forms (objects carrying a Frame) with their texts, in hierarchy order.
+    // The active forms (objects carrying a Frame) with their texts, in hierarchy order: each text under its object's
+    // name (a button's or toggle's own label under the button's name), a toggle's state, the stars a form shows
+    // and the buttons that can be tapped.
     public static string Screen()
     {
-        var sb = new StringBuilder();
+        var blocks = new List<StringBuilder> { new StringBuilder() };
         foreach (GameObject root in Runtime.Roots)
         {
-            Print(root, null, sb);
+            Print(root, blocks[0], blocks);
         }
+        var sb = new StringBuilder();
+        blocks.ForEach(b => sb.Append(b));
         GameField field = Object.FindObjectOfType<GameField>();
         if (field != null && field.CandyField != null && field.CandyField.Width > 0 && GameRules.I != null)
         {
@@ -215,13 +219,14 @@ public static class Program
         return string.Join("\n", lines) + "\n";
     }
 
-    private static void Print(GameObject go, string form, StringBuilder sb)
+    private static void Print(GameObject go, StringBuilder sb, List<StringBuilder> blocks)
     {
         if (!go.activeInHierarchy)
         {
             return;
         }
         Component frame = go.GetComponents<Component>().FirstOrDefault(c => c != null && IsFrame(c.GetType()));
+        StringBuilder tail = null;
         if (frame != null)
         {
             // a form is on screen while it is shown (Frame.IsActive)
@@ -229,20 +234,56 @@ public static class Program
             {
                 return;
             }
-            form = go.name;
-            sb.AppendLine("[" + form + "]");
+            sb = new StringBuilder("[" + go.name + "]\n");
+            blocks.Add(sb);
+            tail = new StringBuilder();
+            Image[] stars = go.GetComponentsInChildren<Image>(true)
+                .Where(i => System.Text.RegularExpressions.Regex.IsMatch(i.name, "^Star\\d(Enabled)?$")).ToArray();
+            if (stars.Length > 0)
+            {
+                tail.AppendLine("  stars: " + stars.Count(i => i.enabled && i.gameObject.activeInHierarchy) + "/" + stars.Length);
+            }
+            string buttons = string.Join(" ", go.GetComponentsInChildren<Selectable>()
+                .Where(b => b.interactable && (b is UnityEngine.UI.Button || b is Toggle)).Select(b => b.name).Distinct());
+            if (buttons.Length > 0)
+            {
+                tail.AppendLine("  buttons: " + buttons);
+            }
         }
+        string indent = sb == blocks[0] ? "" : "  ";
         Text text = go.GetComponent<Text>();
         TextMesh mesh = go.GetComponent<TextMesh>();
-        string shown = text != null && text.enabled ? text.text : mesh != null ? mesh.text : null;
+        Toggle toggle = go.GetComponent<Toggle>();
+        string name = text != null && go.transform.parent != null && (go.name == "Text" || go.name == "Label")
+            ? go.transform.parent.name : go.name;
+        if (toggle != null)
+        {
+            sb.AppendLine(indent + name + ": [" + (toggle.isOn ? "on" : "off") + "]");
+        }
+        string shown = text != null && text.enabled ? text.text : mesh != null ? mesh.text + MapStars(go) : null;
         if (!string.IsNullOrEmpty(shown))
         {
-            sb.AppendLine((form == null ? "" : "  ") + go.name + ": " + shown.Replace("\n", " / "));
+            sb.AppendLine(indent + name + ": " + shown.Replace("\n", " / "));
         }
         for (int i = 0; i < go.transform.childCount; i++)
         {
-            Print(go.transform.GetChild(i).gameObject, form, sb);
+            Print(go.transform.GetChild(i).gameObject, sb, blocks);
         }
+        if (tail != null)
+        {
+            sb.Append(tail);
+        }
+    }
+
+    // a map level button's stars, shown beside its number ("12**")
+    private static string MapStars(GameObject label)
+    {
+        Transform button = label.transform.parent;
+        if (button == null || button.GetComponent<LevelButton>() == null)
+        {
+            return "";
+        }
+        return new string('*', button.GetComponentsInChildren<SpriteRenderer>().Count(r => r.enabled && r.name.StartsWith("Star")));
     }
 
     private static bool IsFrame(Type t)

@@ -54,7 +54,8 @@ namespace UnityEngine
                 return dir;
             }
         }
-        public static void Quit() { Runtime.QuitRequested = true; }
+        // as the player does: OnApplicationQuit goes to every active behaviour, then the loop stops
+        public static void Quit() { if (!Runtime.QuitRequested) { Runtime.QuitRequested = true; Runtime.Quit(); } }
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
     }
 

@@ -2,6 +2,11 @@
 // and PlayerPrefs in a file of the test's own. Tests run one at a time: the engine is one per process.
 using System;
 using System.IO;
+using System.Linq;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using GameServerStandIn;
 using UnityEngine.StandIn;
 using Xunit;
@@ -15,12 +20,50 @@ public abstract class GameTest : IDisposable
 
     protected GameTest()
     {
+        NewSession();
         Server = GameServer.Start();
         Environment.SetEnvironmentVariable("GAME_SERVER_URL", Server.Url);
         Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", PrefsFile);
         Environment.SetEnvironmentVariable("UNITY_RANDOM_SEED", "7");
         Runtime.Reset();
         Runtime.CreateEmptyScene();
+    }
+
+    private static readonly List<(FieldInfo Field, object Value, object[] Items)> Fresh = new List<(FieldInfo, object, object[])>();
+
+    // the statics of the game and of the plug-in stand-ins as a new process has them, taken before any test runs
+    [ModuleInitializer]
+    internal static void TakeFreshStatics()
+    {
+        IEnumerable<Type> types = typeof(GameRules).Assembly.GetTypes().Concat(typeof(FB).Assembly.GetTypes()).Where(t => !t.ContainsGenericParameters);
+        foreach (FieldInfo f in types.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)).Where(f => !f.IsLiteral))
+        {
+            object v = f.GetValue(null);
+            object[] items = v is IList list && !(v is Array) ? list.Cast<object>().ToArray() : v is IDictionary d ? d.Keys.Cast<object>().Select(k => (object)new DictionaryEntry(k, d[k])).ToArray() : null;
+            Fresh.Add((f, v, items));
+        }
+    }
+
+    // a new start of the game, as a new process would give it (the engine keeps one process for all tests)
+    protected static void NewSession()
+    {
+        foreach ((FieldInfo field, object value, object[] items) in Fresh)
+        {
+            if (!field.IsInitOnly)
+            {
+                field.SetValue(null, value);
+            }
+            if (value is IList list && items != null)
+            {
+                list.Clear();
+                Array.ForEach(items, i => list.Add(i));
+            }
+            else if (value is IDictionary dict && items != null)
+            {
+                dict.Clear();
+                Array.ForEach(items, i => dict[((DictionaryEntry)i).Key] = ((DictionaryEntry)i).Value);
+            }
+        }
     }
 
     public virtual void Dispose()

@@ -1,6 +1,6 @@
 // Stand-in for Stan's Assets Android Native billing (AndroidInAppPurchaseManager, BillingResult, templates):
-// the store connects and lists its products, but answers every purchase "user canceled" (unpaid) unless a test
-// sets AndroidInAppPurchaseManager.StandInNextPurchaseSucceeds. Answers arrive as the plug-in's events, next frame.
+// the store connects and lists its products, but every purchase fails unpaid (the payment is declined: response
+// ERROR) unless a test sets AndroidInAppPurchaseManager.StandInNextPurchaseSucceeds. Answers arrive as the plug-in's events, next frame.
 using System;
 using System.Collections.Generic;
 using PluginStandIns;
@@ -29,9 +29,9 @@ public class BillingResult
 {
     // Google Play billing response codes used by the stand-in.
     public const int OK = 0;
-    public const int UserCanceled = 1;
     public const int BillingUnavailable = 3;
     public const int ItemUnavailable = 4;
+    public const int Error = 6;
     public const int ItemAlreadyOwned = 7;
     public const int ItemNotOwned = 8;
 
@@ -65,6 +65,16 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
     public readonly AndroidInventory inventory = new AndroidInventory();
     bool _connected;
     int _orders;
+
+    // The engine's world reset is a new app process: the listeners of the old one and the test switch go.
+    static AndroidInAppPurchaseManager()
+    {
+        StandInLoop.Destroyed += () =>
+        {
+            ActionProductPurchased = ActionProductConsumed = ActionBillingSetupFinished = ActionRetrieveProducsFinished = null;
+            StandInNextPurchaseSucceeds = false;
+        };
+    }
 
     public void loadStore(string base64EncodedPublicKey)
     {
@@ -123,7 +133,7 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
             }
             else
             {
-                Raise(ActionProductPurchased, new BillingResult(BillingResult.UserCanceled, "User canceled.", item));
+                Raise(ActionProductPurchased, new BillingResult(BillingResult.Error, "Payment declined.", item));
             }
         });
     }

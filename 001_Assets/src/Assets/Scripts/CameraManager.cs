@@ -37,9 +37,30 @@ public class CameraManager : MonoBehaviour
     {
         GameController.I.GameState = GameState.CameraMovement;
         GameRules rules = GameRules.I;
+        Transform board = GameField.I.BricksAndCandies;
+        GameObject previous = null;
+        if (!isFirst)
+        {
+            // the part left stays in place while the camera moves to the next one, set beside it (InitialPos)
+            previous = new GameObject("PreviousLevelPart");
+            previous.transform.SetParent(board.parent);
+            previous.transform.position = board.position;
+            for (int i = board.childCount - 1; i >= 0; i--)
+            {
+                board.GetChild(i).SetParent(previous.transform);
+            }
+            Vector3 oldCenter = board.position + HalfSize(rules.CurrentLevelPart);
+            board.position = oldCenter + LevelParts.GetRealPosition(levelPart.InitialPos, levelPart.Width, levelPart.Height)
+                             - HalfSize(levelPart);
+        }
         rules.CurrentLevelPart = levelPart;
         rules.CurrentLevelRegion = levelPart.LevelRegions.Count > 0 ? levelPart.LevelRegions[0] : null;
         GameField.I.CreateLevelPart(levelPart);
+        var bears = levelPart.PartVCondition as FindBearsCondition;
+        if (bears != null)
+        {
+            bears.PlaceBears(GameField.I.BricksAndCandies);
+        }
         if (rules.CurrentLevelRegion != null && levelPart.LevelRegions.Count > 1)
         {
             // the regions are shown by StartLevelRegionsViewing: start from the whole part's top
@@ -51,6 +72,10 @@ public class CameraManager : MonoBehaviour
         }
         GameField.I.ShowSpawners(showSpawners);
         yield return MoveCamera(isFirst ? 0f : MoveTime);
+        if (previous != null)
+        {
+            Destroy(previous);
+        }
         if (GameController.I.GameState == GameState.CameraMovement)
         {
             GameController.I.GameState = GameState.Wait;
@@ -59,6 +84,12 @@ public class CameraManager : MonoBehaviour
         {
             GameController.I.StartFallingPhase();
         }
+    }
+
+    // from the board's origin (cell 0,0) to the middle of the part
+    private static Vector3 HalfSize(LevelPart part)
+    {
+        return new Vector3((part.Width + 1) * Defines.CellSize * 0.5f, (part.Height + 1) * Defines.CellSize * 0.5f, 0f);
     }
 
     public IEnumerator StartLevelPartsViewing()

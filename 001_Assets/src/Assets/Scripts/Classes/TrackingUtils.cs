@@ -49,7 +49,7 @@ public class GAMessageManager : MonoBehaviour
                                ":Level:" + LevelsController.LastOpenedLevel.ToString("D3"));
 
         GA.API.Design.NewEvent("Level:" + LevelsController.LastOpenedLevel.ToString("D3") +
-                "IAP:PriceRequest:" + sku);
+                ":IAP:PriceRequest:" + sku);
     }
 
     public static void OnPurchaseSuccessful(string sku, int priceInUSD)
@@ -58,7 +58,7 @@ public class GAMessageManager : MonoBehaviour
                                  ":Level:" + LevelsController.LastOpenedLevel.ToString("D3"), "USD", priceInUSD);
 
         GA.API.Design.NewEvent("Level:" + LevelsController.LastOpenedLevel.ToString("D3") +
-                "IAP:PurchaseSuccessful:" + sku);
+                ":IAP:PurchaseSuccessful:" + sku);
     }
 
     public static void OnCoinsSpend(string coinsProduct, int level)
@@ -81,7 +81,7 @@ public class GAMessageManager : MonoBehaviour
                                ":Error:" + error);
 
         GA.API.Design.NewEvent("Level:" + LevelsController.LastOpenedLevel.ToString("D3") +
-                "IAP:PurchaseFailed:" + sku + ":Error:" + error);
+                ":IAP:PurchaseFailed:" + sku + ":Error:" + error);
     }
 
     public static void SKUParseError(string sku, string errorMessage)
@@ -192,7 +192,7 @@ public class GAMessageManager : MonoBehaviour
     {
         GA.API.Design.NewEvent("Booster:Used:" + boosterName + ":Level:" + level.ToString("D3"));
 
-        GA.API.Design.NewEvent("Level:" + level.ToString("D3") + "Booster:Used:" + boosterName);
+        GA.API.Design.NewEvent("Level:" + level.ToString("D3") + ":Booster:Used:" + boosterName);
     }
 
     #region Social Networks

@@ -32,6 +32,9 @@ public class GameField : MonoBehaviour
     private Candy _switchA, _switchB;
     private GamePosition _pressed, _tapped;
     private bool _scoresChanged;
+    // the first fall of a level part: the candies it brings make no match either
+    private bool _initialFall;
+    private readonly List<Candy> _spawnedInFall = new List<Candy>();
 
     public static GameField I
     {
@@ -102,6 +105,8 @@ public class GameField : MonoBehaviour
         CameraManager.MaxX = part.Width;
         CameraManager.MaxY = part.Height;
         BricksField.PopulateGameTable(part.BrickMatrix, part.DirectionMatrix, part.SodaDirections);
+        // the level's own candies first, then the random ones, each chosen so that the board holds no match
+        var randomCells = new List<GamePosition>();
         for (int y = 1; y <= part.Height; y++)
         {
             for (int x = 1; x <= part.Width; x++)
@@ -115,37 +120,38 @@ public class GameField : MonoBehaviour
                 }
                 if (info.Type == ElementType.Random)
                 {
-                    info = GetInitialCandy(pos);
+                    randomCells.Add(pos);
+                    continue;
                 }
-                else if (info.Color == CandyColor.Random)
+                if (info.Color == CandyColor.Random)
                 {
                     info = new CandyInfo(info.Type, RandomLevelColor(CandyColor.None));
                 }
                 CandyField.CreateCandy(info, pos);
             }
         }
-    }
-
-    // a spawn candy that does not make a line of three with the candies left of and below it
-    private CandyInfo GetInitialCandy(GamePosition pos)
-    {
-        CandyInfo info = null;
-        for (int i = 0; i < 20; i++)
+        foreach (GamePosition pos in randomCells)
         {
-            info = GetSpawnCandy(pos);
-            if (!MakesLine(pos, info, GamePosition.DirLeft) && !MakesLine(pos, info, GamePosition.DirDown))
-            {
-                break;
-            }
+            Candy candy = CandyField.CreateCandy(GetSpawnCandy(pos), pos);
+            AvoidMatch(candy);
         }
-        return info;
+        _initialFall = true;
     }
 
-    private bool MakesLine(GamePosition pos, CandyInfo info, GamePosition dir)
+    // recolours a new candy that makes a match with the candies around it
+    private void AvoidMatch(Candy candy)
     {
-        Candy c1 = CandyField.GetCandy(pos + dir);
-        Candy c2 = CandyField.GetCandy(pos + dir * 2);
-        return c1 != null && c2 != null && c1.IsSimilar(info) && c2.IsSimilar(info);
+        if (candy == null || candy.Color == CandyColor.None)
+        {
+            return;
+        }
+        List<CandyColor> colors = GameRules.I.LevelSettings.GetLevelColors(CandyColor.None);
+        int start = Random.Range(0, Mathf.Max(1, colors.Count));
+        for (int i = 0; i < colors.Count && MatchManager.FindMatch(candy.Position, CandyField) != null; i++)
+        {
+            candy.LCandy.Info.Color = colors[(start + i) % colors.Count];
+        }
+        candy.UpdateView();
     }
 
     private Transform GetBrickPrefab()
@@ -205,6 +211,8 @@ public class GameField : MonoBehaviour
         _switchA = _switchB = null;
         _pressed = _tapped = null;
         IsSodaCrush = false;
+        _initialFall = false;
+        _spawnedInFall.Clear();
         WrappedFish.Clear();
     }
 
@@ -710,6 +718,15 @@ public class GameField : MonoBehaviour
             }
             moved = true;
         }
+        if (_initialFall)
+        {
+            _initialFall = false;
+            foreach (Candy candy in _spawnedInFall)
+            {
+                AvoidMatch(candy);
+            }
+            _spawnedInFall.Clear();
+        }
         return moved;
     }
 
@@ -737,6 +754,10 @@ public class GameField : MonoBehaviour
                 from = pos + GamePosition.DirUp;
             }
             Candy candy = CandyField.CreateCandy(GetSpawnCandy(pos), pos);
+            if (_initialFall)
+            {
+                _spawnedInFall.Add(candy);
+            }
             candy.DCandy.transform.localPosition = (pos + (from - pos) * (count + 1)).ToVector3(-10);
             candy.Move(Movement.FallTimePerCell * (count + 1), pos.ToVector3(-10));
             return true;
@@ -830,6 +851,13 @@ public class GameField : MonoBehaviour
             return;
         }
         Vector3 world = camera.ScreenToWorldPoint(Input.mousePosition);
+        if (Input.GetMouseButtonDown(0) && BoosterManager.SelectedBoosterIndex != -1)
+        {
+            // a selected booster takes the cell the player picks
+            _pressed = _tapped = null;
+            BoosterManager.TryUseSelectedBooster(CalcGamePosition(world));
+            return;
+        }
         if (Input.GetMouseButtonDown(0))
         {
             GamePosition pos = CalcGamePosition(world);

@@ -124,9 +124,9 @@ public class Match
                 return 3;
             case MatchType.DoubleMatch3:
                 return 4;
-            case MatchType.ColoredMatch5:
-                return 5;
             case MatchType.Match5:
+                return 5;
+            case MatchType.ColoredMatch5:
                 return 6;
             default:
                 return 7;

@@ -44,7 +44,8 @@ public class JellyBear : LogicCandy
             var targets = GameRules.I.CurrentLevelPart.BearTargetCells;
             if (targets != null && targets.Count > 0)
             {
-                return targets.Contains(Position);
+                // past the rope: at or above a target cell of its column (it may rise past it in one fall)
+                return targets.Exists(t => t.x == Position.x && Position.y >= t.y);
             }
             return Position.y >= CameraManager.MaxY;
         }
