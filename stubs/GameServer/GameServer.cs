@@ -1,5 +1,5 @@
 // Stand-in for the game's servers (gamesocial.example/social, /servertime and /promo, sync-server.example/sodadatasync,
-// messaging.example/socialmessaging): one HTTP listener on 127.0.0.1, all data in memory, matched on the path only.
+// messaging.example/socialmessaging, graph.facebook.example/<id>/picture): one HTTP listener on 127.0.0.1, all data in memory, matched on the path only.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,6 +21,9 @@ namespace GameServerStandIn
         private const string SyncDataKey = "DATA_KEY_PLACEHOLDER";
         private const string SomDataKey1 = "<DATA_KEY_1>", SomDataKey2 = "<DATA_KEY_2>";
         private const int MaxBody = 1 << 20;
+        // graph.facebook.example/<id>/picture (a friend's face): a blank 1x1 PNG for everyone
+        private static readonly string Picture = new string('p', 1);
+        private static readonly byte[] BlankPng = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII=");
 
         private sealed class SocialMessage
         {
@@ -195,8 +198,9 @@ namespace GameServerStandIn
                 answer = Answer(parts[1], Field(headers, "Content-Type"), body, out status);
             }
             bool keepAlive = status < 400 && parts[parts.Length - 1] == "HTTP/1.1" && !Field(headers, "Connection").Equals("close", StringComparison.OrdinalIgnoreCase);
-            byte[] bytes = Encoding.UTF8.GetBytes(answer);
-            Write(output, "HTTP/1.1 " + status + (status == 200 ? " OK" : " Error") + "\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + bytes.Length
+            bool picture = ReferenceEquals(answer, Picture);
+            byte[] bytes = picture ? BlankPng : Encoding.UTF8.GetBytes(answer);
+            Write(output, "HTTP/1.1 " + status + (status == 200 ? " OK" : " Error") + "\r\nContent-Type: " + (picture ? "image/png" : "text/plain; charset=utf-8") + "\r\nContent-Length: " + bytes.Length
                 + "\r\nConnection: " + (keepAlive ? "keep-alive" : "close") + "\r\n\r\n");
             output.Write(bytes, 0, bytes.Length);
             output.Flush();
@@ -231,6 +235,10 @@ namespace GameServerStandIn
                         case "/socialmessaging": return SocialMessaging(form);
                         case "/promo": return Promos;
                     }
+                }
+                if (Regex.IsMatch(path, "^/[^/]+/picture$"))
+                {
+                    return Picture;
                 }
                 status = 404;
                 return "Error: not found: " + path;

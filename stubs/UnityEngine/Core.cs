@@ -1,8 +1,6 @@
 // Part of the stand-in for the Unity engine: Time, Debug, Application, Screen, Input, Camera, attributes.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using UnityEngine.StandIn;
 
 namespace UnityEngine
@@ -13,7 +11,6 @@ namespace UnityEngine
         public static float deltaTime { get { return unscaledDeltaTime * timeScale; } }
         public static float unscaledDeltaTime { get { return Runtime.FrameStep; } }
         public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         internal static void Step(float step) { time += step * timeScale; unscaledTime += step; frameCount++; }
@@ -23,58 +20,23 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.Out.WriteLine(message); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Console.Out.WriteLine("Warning: " + message); }
-        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); Runtime.errors.Add("Error: " + message); }
-        public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); Runtime.errors.Add("Exception: " + exception); }
+        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
+        public static void LogException(Exception exception) { Console.Error.WriteLine("Exception: " + exception); }
     }
-
-    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WP8Player = 20, BlackBerryPlayer = 21, MetroPlayerX86 = 18, MetroPlayerX64 = 19, MetroPlayerARM = 20 + 100, WSAPlayerX86 = 18 + 100, WSAPlayerX64 = 19 + 100, WSAPlayerARM = 21 + 100 }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown, Hungarian = 18 }
 
     public static class Application
     {
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxEditor; } }
-        public static bool isEditor { get { return true; } }
-        public static bool isPaused { get; internal set; }
         public static int targetFrameRate { get; set; } = -1;
-        public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
-        public static NetworkReachability internetReachability
-        {
-            get { return Environment.GetEnvironmentVariable("GAME_SERVER_URL") != null ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; }
-        }
-        public static string dataPath { get { return SceneLoader.DataFolder; } }
-        public static string persistentDataPath
-        {
-            get
-            {
-                string dir = Path.GetDirectoryName(Path.GetFullPath(PlayerPrefs.FilePath));
-                Directory.CreateDirectory(dir);
-                return dir;
-            }
-        }
         // as the player does: OnApplicationQuit goes to every active behaviour, then the loop stops
         public static void Quit() { if (!Runtime.QuitRequested) { Runtime.QuitRequested = true; Runtime.Quit(); } }
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
     }
 
-
     public static class Screen
     {
         public static int width { get; set; } = 720;
         public static int height { get; set; } = 1280;
-    }
-
-
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-
-    public struct Touch
-    {
-        public int fingerId { get; set; }
-        public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public TouchPhase phase { get; set; }
     }
 
     public enum KeyCode
@@ -90,62 +52,36 @@ namespace UnityEngine
     public static class Input
     {
         static readonly bool[] held = new bool[3], down = new bool[3], up = new bool[3];
-        static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>(), releaseNext = new HashSet<KeyCode>();
-        static readonly List<Touch> touchList = new List<Touch>();
+        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 
         public static Vector3 mousePosition { get; private set; }
-        public static int touchCount { get { return touchList.Count; } }
-        public static Touch[] touches { get { return touchList.ToArray(); } }
-        public static Touch GetTouch(int index) { return touchList[index]; }
         public static bool GetMouseButton(int button) { return held[button]; }
         public static bool GetMouseButtonDown(int button) { return down[button]; }
         public static bool GetMouseButtonUp(int button) { return up[button]; }
-        public static bool GetKey(KeyCode key) { return keysHeld.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
 
         internal static void Clear()
         {
             Array.Clear(held, 0, 3); Array.Clear(down, 0, 3); Array.Clear(up, 0, 3);
-            keysHeld.Clear(); keysDown.Clear(); keysUp.Clear(); releaseNext.Clear(); touchList.Clear();
+            keysDown.Clear();
             mousePosition = Vector3.zero;
         }
 
         internal static void Feed(Vector2 pos, TouchKind kind)
         {
-            Vector2 last = touchList.Count > 0 ? touchList[0].position : pos;
-            touchList.Clear();
             mousePosition = pos;
-            TouchPhase phase = kind == TouchKind.Down ? TouchPhase.Began : kind == TouchKind.Move ? TouchPhase.Moved : TouchPhase.Ended;
-            touchList.Add(new Touch { fingerId = 0, position = pos, deltaPosition = pos - last, phase = phase });
             if (kind == TouchKind.Down) { held[0] = true; down[0] = true; }
             if (kind == TouchKind.Up) { held[0] = false; up[0] = true; }
         }
 
-        internal static void PressKey(KeyCode key) { keysDown.Add(key); keysHeld.Add(key); releaseNext.Add(key); }
-
-        internal static void BeginFrame()
-        {
-            foreach (KeyCode k in releaseNext.ToArray())
-                if (!keysDown.Contains(k)) { keysHeld.Remove(k); keysUp.Add(k); releaseNext.Remove(k); }
-        }
+        internal static void PressKey(KeyCode key) { keysDown.Add(key); }
 
         internal static void EndFrame()
         {
             Array.Clear(down, 0, 3); Array.Clear(up, 0, 3);
             keysDown.Clear();
-            keysUp.RemoveWhere(k => !releaseNext.Contains(k));
-            for (int i = touchList.Count - 1; i >= 0; i--)
-            {
-                Touch t = touchList[i];
-                if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled) { touchList.RemoveAt(i); continue; }
-                t.phase = TouchPhase.Stationary;
-                t.deltaPosition = Vector2.zero;
-                touchList[i] = t;
-            }
         }
     }
-
 
     // Orthographic camera: the screen maps onto a world rectangle of height 2*orthographicSize around the camera.
     public sealed class Camera : Behaviour
@@ -172,7 +108,6 @@ namespace UnityEngine
             Vector3 c = transform.position;
             return new Vector3((p.x - c.x) / UnitsPerPixel + Screen.width / 2f, (p.y - c.y) / UnitsPerPixel + Screen.height / 2f, p.z - c.z);
         }
-        internal static Vector2 WorldToScreenOrtho(Vector3 p) { Camera c = main; return c != null ? (Vector2)c.WorldToScreenPoint(p) : (Vector2)p; }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }

@@ -1,7 +1,5 @@
 // Part of the stand-in for the Unity engine: UnityEngine.EventSystems (pointer events and handler
 // interfaces; the StandIn Runtime.Tap sends them) and the UnityEngine.SocialPlatforms namespace.
-using System;
-using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems
 {
@@ -25,20 +23,13 @@ namespace UnityEngine.EventSystems
 
     public struct RaycastResult
     {
-        public GameObject gameObject { get; set; }
         public Vector3 worldPosition { get; set; }
-        public Vector2 screenPosition { get; set; }
     }
 
     public class PointerEventData : BaseEventData
     {
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
-        public Vector2 position { get; set; }
-        public Vector2 delta { get; set; }
-        public Vector2 pressPosition { get; set; }
-        public GameObject pointerPress { get; set; }
         public RaycastResult pointerCurrentRaycast { get; set; }
-        public RaycastResult pointerPressRaycast { get; set; }
     }
 
     public interface IEventSystemHandler { }
@@ -55,6 +46,5 @@ namespace UnityEngine.SocialPlatforms
     // The game only imports this namespace; nobody signs in.
     public interface ILocalUser
     {
-        bool authenticated { get; }
     }
 }

@@ -1,8 +1,7 @@
-// Part of the stand-in for the Unity engine: MonoBehaviour, coroutines (yield instructions) and Invoke.
+// Part of the stand-in for the Unity engine: MonoBehaviour and coroutines (yield instructions).
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine.StandIn;
 
 namespace UnityEngine
@@ -46,16 +45,6 @@ namespace UnityEngine
         {
             foreach (Coroutine c in Runtime.coroutines) if (c.owner == this) c.done = true;
         }
-
-        public void Invoke(string methodName, float time) { Runtime.invokes.Add(new Runtime.InvokeEntry { owner = this, method = methodName, at = Time.time + time, rate = -1 }); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            Runtime.invokes.Add(new Runtime.InvokeEntry { owner = this, method = methodName, at = Time.time + time, rate = repeatRate });
-        }
-        public void CancelInvoke() { Runtime.invokes.RemoveAll(i => i.owner == this); }
-        public void CancelInvoke(string methodName) { Runtime.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-        public bool IsInvoking() { return Runtime.invokes.Any(i => i.owner == this); }
-        public bool IsInvoking(string methodName) { return Runtime.invokes.Any(i => i.owner == this && i.method == methodName); }
 
     }
 

@@ -1,4 +1,4 @@
-// Part of the stand-in for the Unity engine: the player loop (messages in Unity's order, coroutines, invokes,
+// Part of the stand-in for the Unity engine: the player loop (messages in Unity's order, coroutines,
 // destroys, fixed 1/30 s frame step) and the StandIn API that the host and the tests drive it with.
 using System;
 using System.Collections.Generic;
@@ -18,15 +18,7 @@ namespace UnityEngine.StandIn
         static readonly List<MonoBehaviour> live = new List<MonoBehaviour>();
         static readonly List<(Object obj, float at)> pendingDestroy = new List<(Object, float)>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        internal static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
         static int suspend;
-
-        internal class InvokeEntry { public MonoBehaviour owner; public string method; public float at, rate; }
-
-        internal static readonly List<string> errors = new List<string>();
-
-        /// <summary>Messages of Debug.LogError / LogException (incl. exceptions thrown by game messages) since Reset.</summary>
-        public static IReadOnlyList<string> Errors { get { return errors.ToList(); } }
 
         /// <summary>Application.Quit was called.</summary>
         public static bool QuitRequested { get; internal set; }
@@ -45,15 +37,14 @@ namespace UnityEngine.StandIn
         public static void Reset()
         {
             foreach (GameObject go in roots.ToArray()) go.DestroyNow();
-            roots.Clear(); live.Clear(); pendingDestroy.Clear(); coroutines.Clear(); invokes.Clear();
-            suspend = 0; errors.Clear();
+            roots.Clear(); live.Clear(); pendingDestroy.Clear(); coroutines.Clear();
+            suspend = 0;
             Time.Reset();
             Input.Clear();
             PlayerPrefs.DropCache();
             SceneLoader.DropPrefabs();
             Random.ResetSeed();
             QuitRequested = false;
-            Application.isPaused = false;
         }
 
         public static void CreateEmptyScene()
@@ -63,7 +54,6 @@ namespace UnityEngine.StandIn
 
         /// <summary>Loads &lt;UNITY_DATA&gt;/Scenes/&lt;name&gt;.json, replacing the current scene (DontDestroyOnLoad objects stay).</summary>
         public static void LoadScene(string name) { CreateEmptyScene(); SceneLoader.LoadSceneFile(name); }
-        public static void LoadSceneFromJson(string json) { CreateEmptyScene(); SceneLoader.LoadScene(json, "json"); }
 
         // ---- lifecycle ----
         internal static void Suspend() { suspend++; }
@@ -115,17 +105,15 @@ namespace UnityEngine.StandIn
                 Messages.Call(m, "OnDisable");
             }
             m.StopAllCoroutines();
-            m.CancelInvoke();
             if (m.awoken) Messages.Call(m, "OnDestroy");
         }
 
         internal static void ScheduleDestroy(Object obj, float at) { pendingDestroy.Add((obj, at)); }
 
         // ---- frame loop ----
-        /// <summary>One frame: pending Start, Update, coroutines, invokes, WWW completion, LateUpdate, end of frame, destroys.</summary>
+        /// <summary>One frame: pending Start, Update, coroutines, WWW completion, LateUpdate, end of frame, destroys.</summary>
         public static void Frame()
         {
-            Input.BeginFrame();
             WWW.AwaitPending();
             foreach (MonoBehaviour m in live.ToArray())
             {
@@ -136,13 +124,6 @@ namespace UnityEngine.StandIn
             }
             foreach (MonoBehaviour m in live.ToArray()) if (m.enabledNow && m.started) Messages.Call(m, "Update");
             RunCoroutines(false);
-            foreach (InvokeEntry i in invokes.ToArray())
-            {
-                if (!invokes.Contains(i) || i.at > Time.time) continue;
-                if (!i.owner.IsAlive) { invokes.Remove(i); continue; }
-                if (i.rate > 0) i.at += Math.Max(i.rate, FrameStep / 2); else invokes.Remove(i);
-                Messages.Call(i.owner, i.method);
-            }
             foreach (MonoBehaviour m in live.ToArray()) if (m.enabledNow && m.started) Messages.Call(m, "LateUpdate");
             RunCoroutines(true);
             foreach (var d in pendingDestroy.ToArray())
@@ -196,7 +177,6 @@ namespace UnityEngine.StandIn
         /// <summary>Sends OnApplicationPause(paused) to every active behaviour.</summary>
         public static void Pause(bool paused)
         {
-            Application.isPaused = paused;
             foreach (MonoBehaviour m in live.ToArray()) if (m.enabledNow) Messages.Call(m, "OnApplicationPause", paused, true);
         }
 
@@ -216,9 +196,8 @@ namespace UnityEngine.StandIn
                 CanvasGroup cg = t.GetComponent<CanvasGroup>();
                 if (cg != null && (!cg.interactable || !cg.blocksRaycasts)) return false;
             }
-            Vector2 screen = Camera.WorldToScreenOrtho(target.transform.position);
-            var hit = new RaycastResult { gameObject = target, worldPosition = target.transform.position, screenPosition = screen };
-            var data = new PointerEventData(EventSystem.current) { position = screen, pressPosition = screen, pointerPress = target, pointerCurrentRaycast = hit, pointerPressRaycast = hit };
+            var hit = new RaycastResult { worldPosition = target.transform.position };
+            var data = new PointerEventData(EventSystem.current) { pointerCurrentRaycast = hit };
             bool reacted = false;
             reacted |= SendPointer<IPointerDownHandler>(target, h => h.OnPointerDown(data));
             reacted |= SendPointer<IPointerUpHandler>(target, h => h.OnPointerUp(data));

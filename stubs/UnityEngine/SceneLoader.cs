@@ -262,7 +262,6 @@ namespace UnityEngine
             {
                 clone = CloneObject(src.transform, null, map, pairs);
                 foreach (var (s, d) in pairs) CopyFields(s, d, map);
-                foreach (var (s, d) in pairs) d.AfterClone();
                 if (parent != null) clone.transform.SetParent(parent, false);
                 if (position.HasValue) clone.transform.position = position.Value;
                 if (rotation.HasValue) clone.transform.rotation = rotation.Value;

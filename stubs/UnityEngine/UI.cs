@@ -1,8 +1,6 @@
 // Part of the stand-in for the Unity engine: UnityEngine.Events (UnityEvent) and UnityEngine.UI components
 // as plain state with their events (Button.onClick, Toggle.onValueChanged).
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.Events
@@ -18,20 +16,14 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> calls = new List<UnityAction>();
         public void AddListener(UnityAction call) { calls.Add(call); }
-        public void RemoveListener(UnityAction call) { calls.Remove(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
         public void Invoke() { foreach (UnityAction c in calls.ToArray()) c(); }
-        internal int Count { get { return calls.Count; } }
     }
 
     public class UnityEvent<T0> : UnityEventBase
     {
         readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) { calls.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { calls.Remove(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in calls.ToArray()) c(arg0); }
-        internal int Count { get { return calls.Count; } }
     }
 }
 
@@ -51,7 +43,6 @@ namespace UnityEngine.UI
         public float fillAmount { get; set; } = 1f;
         public bool preserveAspect { get; set; }
     }
-
 
     public class Text : Graphic
     {
@@ -93,23 +84,14 @@ namespace UnityEngine.UI
     {
         public class ToggleEvent : UnityEvent<bool> { }
         bool isOnValue;
-        ToggleGroup toggleGroup;
         public ToggleEvent onValueChanged { get; set; } = new ToggleEvent();
-        public ToggleGroup group
-        {
-            get { return toggleGroup; }
-            set { toggleGroup?.toggles.Remove(this); toggleGroup = value; if (value != null && !value.toggles.Contains(this)) value.toggles.Add(this); }
-        }
         public bool isOn
         {
             get { return isOnValue; }
             set
             {
                 if (isOnValue == value) return;
-                if (!value && toggleGroup != null && !toggleGroup.allowSwitchOff && toggleGroup.toggles.Count(t => t != null && t.isOn && t.isActiveAndEnabled) <= 1 && toggleGroup.toggles.Contains(this) && isActiveAndEnabled) return;
                 isOnValue = value;
-                if (value && toggleGroup != null)
-                    foreach (Toggle t in toggleGroup.toggles.ToArray()) if (t != this && t != null && t.isOnValue) { t.isOnValue = false; t.onValueChanged.Invoke(false); }
                 onValueChanged.Invoke(value);
             }
         }
@@ -117,14 +99,6 @@ namespace UnityEngine.UI
         {
             if (isActiveAndEnabled && IsInteractable()) isOn = !isOn;
         }
-        internal override void AfterClone() { if (toggleGroup != null) toggleGroup.RegisterToggle(this); }
-    }
-
-    public class ToggleGroup : UIBehaviour
-    {
-        internal readonly List<Toggle> toggles = new List<Toggle>();
-        public bool allowSwitchOff { get; set; }
-        public void RegisterToggle(Toggle t) { if (!toggles.Contains(t)) toggles.Add(t); }
     }
 
     public class Outline : UIBehaviour

@@ -39,7 +39,6 @@ namespace UnityEngine
         public byte[] bytes { get { return done ? result : new byte[0]; } }
         public string text { get { return done ? Encoding.UTF8.GetString(result) : ""; } }
         public int bytesDownloaded { get { return bytes.Length; } }
-        public float progress { get { return done ? 1f : 0f; } }
         public Texture2D texture { get { return tex ?? (tex = new Texture2D(1, 1) { name = url }); } }
 
         public WWW(string url) : this(url, (byte[])null) { }

@@ -1,5 +1,6 @@
 // The economy: lives spent and given back by the device's clock, coins spent on lives, moves and boosters (and refused when
-// short), a coin pack bought through the Google Play stand-in, the "lives are full" notification, the promo.
+// short), a coin pack bought through the Google Play stand-in, the "lives are full" notification, the promo, the ads
+// (the game's ask for one is seen in its analytics; the ad network stand-in shows nothing).
 using System;
 using System.Linq;
 using UnityEngine;
@@ -175,5 +176,30 @@ public class EconomyTests : SceneTest
 
         Tap("btnPromo");
         Assert.DoesNotContain("[PromoForm]", Screen());
+    }
+
+    [Fact]
+    public void AnAdIsAskedForOnEveryThirdPlayFromLevelSixUntilACoinPackIsBought()
+    {
+        Func<int> adsAskedFor = () => GA.StandInEvents.Count(e => e.EventName == "AdMob:InterstitialRequested");
+        LevelsController.LastOpenedLevel = 6;
+        OpenMap();
+        foreach (int level in new[] { 5, 6, 6, 6 })
+        {
+            Assert.Equal(0, adsAskedFor());
+            PlayLevel(level);
+            BackToMap();
+        }
+        Assert.Equal(1, adsAskedFor());
+
+        // a coin pack bought: the flag the purchase saves, read when the map is shown
+        PlayerPrefs.SetInt("Purchased", 1);
+        StartWithLives(5, DateTime.UtcNow);
+        for (int i = 0; i < 3; i++)
+        {
+            PlayLevel(6);
+            BackToMap();
+        }
+        Assert.Equal(1, adsAskedFor());
     }
 }

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 using Xunit;
 
 public class SocialTests : SceneTest
@@ -187,14 +188,17 @@ public class SocialTests : SceneTest
         Assert.True(PlayerPrefs.HasKey("Purchased"));
     }
 
-    [Fact]
-    public void AFriendsBestScoreAppearsOnThePrepareForm()
+    // Maria logs in on her phone and plays levels 1..level (700 points each), then Alex logs in on this one, on the map
+    private void MariaPlaysThenAlexLogsIn(int level)
     {
         (string prefs, string users) = MariasPhone();
         Boot(prefs, users);
         OpenMap();
         FacebookButton();
-        LevelsController.SetLevelData(1, 2, 700);
+        for (int i = 1; i <= level; i++)
+        {
+            LevelsController.SetLevelData(i, 2, 700);
+        }
         Boot(prefs, users);
         Wait(3f);
 
@@ -202,10 +206,65 @@ public class SocialTests : SceneTest
         OpenMap();
         FacebookButton();
         Wait(3f);
+    }
+
+    [Fact]
+    public void AFriendsBestScoreAppearsOnThePrepareForm()
+    {
+        MariaPlaysThenAlexLogsIn(1);
         Tap("Level1");
         Wait(2f);
         string prepare = Screen();
         Assert.True(prepare.Contains("FriendName1: Maria") && prepare.Contains("FriendScore1: 7000"), prepare);
+    }
+
+    [Fact]
+    public void AFriendsFaceIsDownloadedAndShownOnTheMapAtTheLastLevelSheReached()
+    {
+        MariaPlaysThenAlexLogsIn(3);
+        Boot(PrefsFile);
+        OpenMap();
+        Wait(2f);
+        Assert.Equal(new[] { "http://graph.facebook.example/" + Maria + "/picture" }, Faces(3));
+
+        // the player's own face moves on when the opened level does, and stays one face however often the map shows
+        Assert.Single(Faces(1));
+        LevelsController.LastOpenedLevel = 2;
+        for (int i = 0; i < 2; i++)
+        {
+            PlayLevel(1);
+            Tap("btnMenuOpener");
+            Tap("btnLevels");
+            Wait(3f);
+        }
+        Assert.Equal((0, 1), (Faces(1).Length, Faces(2).Length));
+    }
+
+    private static string[] Faces(int level)
+    {
+        return Runtime.FindActive("Level" + level).GetComponentsInChildren<Image>().Where(i => i.name == "Avatar").Select(i => i.sprite.name).ToArray();
+    }
+
+    [Fact]
+    public void AWallPostGivesTwoLivesOnceADay()
+    {
+        OpenMap();
+        FacebookButton();
+        for (int i = 0; i < 3; i++)
+        {
+            LivesCounter.MinusLife();
+        }
+        Tap("/UI/LivesForm/LivesPanel/ClickMask");
+        Tap("btnAskLives");
+        Wait(2f);
+        Tap("btnInvite");
+        Wait(2f);
+        Assert.Contains("The post is on your / Facebook wall", Screen());
+        Assert.Equal(("Candy Slash Cola", 4), (FB.StandInPosts.Single()["name"], LivesCounter.CurrLives));
+        Tap("btnOk");
+        Tap("btnInvite");
+        Wait(2f);
+        Assert.Equal((2, 4), (FB.StandInPosts.Count, LivesCounter.CurrLives));
     }
 
     [Fact]

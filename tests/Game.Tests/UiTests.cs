@@ -1,5 +1,7 @@
 // The UI jobs driven through the scene: start screen, map, level briefing, HUD, win, loss and restart, the pause
-// menu and the back key. A win or a loss is brought near through the game's own state (goal counter, moves).
+// menu, the back key, the rate-us prompt, the shuffling form and the analytics of a level. A win or a loss is brought
+// near through the game's own state (goal counter, moves). The menu's language button is never shown (MenuFormUI.Back
+// hides it on every OnShow), so the language switch has no test.
 using System;
 using System.IO;
 using System.Linq;
@@ -168,5 +170,96 @@ public class UiTests : SceneTest
         Runtime.PressKey(KeyCode.Escape);
         Wait(1f);
         Assert.True(Runtime.QuitRequested);
+    }
+
+    // level 1 from the map to its win form: the goal counter is set to the goal, and one move ends the level
+    private void WinLevelOne()
+    {
+        PlayLevel(1);
+        TurnEvents.BottlesCollected = 8;
+        MakeAMove();
+        WaitFor("[WinForm]");
+    }
+
+    [Fact]
+    public void TheTenthWinOffersRatingNotNowPutsItOffRateEndsIt()
+    {
+        OpenMap();
+        PlayerPrefs.SetInt("victories", 9);
+        WinLevelOne();
+        WaitFor("[RateUsForm]");
+        Has("lblIfYouLikeRate: If you like the game, please rate it!", "ButtonRate: Rate", "ButtonNoThanks: No, thanks",
+            "ButtonNotNow: Not now");
+        Tap("ButtonNotNow");
+        Wait(1f);
+        Assert.DoesNotContain("[RateUsForm]", Screen());
+        Assert.Equal(0, PlayerPrefs.GetInt("victories"));
+
+        PlayerPrefs.SetInt("victories", 9);
+        Tap("btnNext");
+        WaitFor("[Map]");
+        WinLevelOne();
+        WaitFor("[RateUsForm]");
+        var output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try
+        {
+            Tap("ButtonRate");
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.Contains("Application.OpenURL: https://play.google.com/store/apps/details?id=com.example.puzzlegame", output.ToString());
+        Wait(1f);
+        Assert.DoesNotContain("[RateUsForm]", Screen());
+
+        // once rated (or "No, thanks") it is never offered again
+        PlayerPrefs.SetInt("victories", 9);
+        Tap("btnNext");
+        WaitFor("[Map]");
+        WinLevelOne();
+        Wait(3f);
+        Assert.DoesNotContain("[RateUsForm]", Screen());
+    }
+
+    [Fact]
+    public void ABoardWithoutMovesShowsTheShufflingFormThenThePlayerPlaysOn()
+    {
+        OpenMap();
+        PlayLevel(1);
+        CandyColor[] pattern = { CandyColor.Red, CandyColor.Green, CandyColor.Blue, CandyColor.Purple };
+        foreach (GamePosition pos in GameField.I.VisiblePositions.Where(p => GameField.I.GetCandy(p) != null).ToList())
+        {
+            GameField.I.ReplaceCandy(pos, new CandyInfo(ElementType.Regular, pattern[(pos.x + 2 * pos.y) % 4]));
+        }
+        GameController.I.TryStartPlayerPhase();
+        WaitFor("[ShufflingInfoForm]");
+        Has("lblNoposibleMoves: No possible moves", "lblShuffling: Shuffling");
+        Assert.True(Runtime.RunUntil(() => GameController.I.GameState == GameState.Player, 20f), Screen());
+        Assert.DoesNotContain("[ShufflingInfoForm]", Screen());
+        Assert.NotEmpty(GameField.I.GetPossibleCombinations());
+    }
+
+    [Fact]
+    public void APlayedLevelSendsItsStartItsCoinsSpentAndItsResultToAnalytics()
+    {
+        GA.StandInEvents.Clear();
+        OpenMap();
+        PlayLevel(1);
+        GameRules.I.Moves = GameRules.I.LevelSettings.MaxMoves - 1;
+        MakeAMove();
+        WaitFor("[LossForm]");
+        Tap("btnBuyMoves");
+        WaitFor("MoveCounter: 5");
+        Wait(2f);
+        TurnEvents.BottlesCollected = 8;
+        MakeAMove();
+        WaitFor("[WinForm]");
+        string[] events = GA.StandInEvents.Select(e => e.EventName).Where(e => e.StartsWith("Level:0")).ToArray();
+        Assert.Equal(new[] { "Level:001:Started", "Level:001:IAP:CoinsSpend:ContinueGame",
+            "Level:001:Won:Stars:" + GameRules.I.GetStars() }, events);
+        Assert.All(GA.StandInEvents, e => Assert.Equal(SystemInfo.deviceUniqueIdentifier, e.UserId));
     }
 }

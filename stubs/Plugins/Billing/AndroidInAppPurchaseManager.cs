@@ -9,14 +9,11 @@ public class GoogleProductTemplate
 {
     public string SKU;
     public string price;
-    public string title;
 }
 
 public class GooglePurchaseTemplate
 {
     public string SKU;
-    public string orderId;
-    public string token;
 }
 
 public class AndroidInventory
@@ -64,7 +61,6 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
 
     public readonly AndroidInventory inventory = new AndroidInventory();
     bool _connected;
-    int _orders;
 
     // The engine's world reset is a new app process: the listeners of the old one and the test switch go.
     static AndroidInAppPurchaseManager()
@@ -97,7 +93,7 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
             inventory.products.Clear();
             foreach (var p in StoreCatalog.Load())
             {
-                inventory.products.Add(new GoogleProductTemplate { SKU = p.Sku, price = p.FormattedPrice, title = p.Title });
+                inventory.products.Add(new GoogleProductTemplate { SKU = p.Sku, price = p.FormattedPrice });
             }
             Raise(ActionRetrieveProducsFinished, new BillingResult(BillingResult.OK, "Inventory refresh done."));
         });
@@ -125,9 +121,6 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
             }
             else if (paid)
             {
-                _orders++;
-                item.orderId = "GPA.standin-" + _orders;
-                item.token = Guid.NewGuid().ToString("N");
                 inventory.purchases.Add(item);
                 Raise(ActionProductPurchased, new BillingResult(BillingResult.OK, "Success.", item));
             }

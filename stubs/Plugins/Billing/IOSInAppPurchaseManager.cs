@@ -34,10 +34,6 @@ public class ISN_Result
     }
 
     public bool IsSucceeded { get; private set; }
-    public bool IsFailed
-    {
-        get { return !IsSucceeded; }
-    }
     public ISN_Error Error { get; private set; }
 }
 

@@ -2,7 +2,6 @@
 // with easing, loops, nested sequences, callbacks, pause/restart/complete/kill.
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace DG.Tweening
 {
@@ -43,11 +42,9 @@ namespace DG.Tweening
         internal bool isPlaying = true;
         internal bool active = true;
         internal bool isComplete;
-        internal bool started;
         internal Sequence parent;
         // Total time applied so far over all loops; -1 = nothing applied yet.
         internal float position = -1f;
-        internal TweenCallback onStart;
         internal TweenCallback onUpdate;
         internal TweenCallback onComplete;
 
@@ -67,14 +64,6 @@ namespace DG.Tweening
             if (!active)
             {
                 return;
-            }
-            if (!started)
-            {
-                started = true;
-                if (onStart != null)
-                {
-                    onStart();
-                }
             }
             if (duration <= 0f && loops < 0)
             {

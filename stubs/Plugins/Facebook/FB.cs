@@ -78,7 +78,6 @@ public static class FB
         UserId = string.Empty;
         AccessToken = string.Empty;
         _permissions.Clear();
-        Facebook.Unity.AccessToken.CurrentAccessToken = null;
     }
 
     public static void API(string query, HttpMethod method, FacebookDelegate callback = null, WWWForm formData = null)
@@ -125,7 +124,6 @@ public static class FB
             }
         }
         _current = users;
-        Facebook.Unity.AccessToken.CurrentAccessToken = new Facebook.Unity.AccessToken(AccessToken, UserId, _permissions);
         var answer = new Dictionary<string, object>
         {
             { "is_logged_in", true },
@@ -180,22 +178,8 @@ namespace Facebook
 
 namespace Facebook.Unity
 {
-    // The SDK 7 access token object, kept in step with the SDK 6 FB.AccessToken of the stand-in.
+    // The game only imports this namespace (SDK 7's); it uses none of its members.
     public class AccessToken
     {
-        public AccessToken(string tokenString, string userId, IEnumerable<string> permissions)
-        {
-            TokenString = tokenString;
-            UserId = userId;
-            Permissions = new List<string>(permissions);
-        }
-
-        public static AccessToken CurrentAccessToken { get; internal set; }
-
-        public string TokenString { get; private set; }
-
-        public string UserId { get; private set; }
-
-        public IEnumerable<string> Permissions { get; private set; }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for Stan's Assets Android Native local notifications (AndroidNotificationManager): records what the game
 // schedules and cancels in AndroidNotificationManager.StandInRecords (for tests); nothing is shown.
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -10,10 +9,7 @@ public class AndroidNotificationManager : SA_Singleton<AndroidNotificationManage
     {
         public string Action;
         public int Id;
-        public string Title;
-        public string Message;
         public int Seconds;
-        public DateTime FireTime;
     }
 
     // Every schedule/cancel call in order; Action is "Schedule" or "CancelAll".
@@ -34,10 +30,7 @@ public class AndroidNotificationManager : SA_Singleton<AndroidNotificationManage
         {
             Action = "Schedule",
             Id = ++_lastId,
-            Title = title,
-            Message = message,
-            Seconds = seconds,
-            FireTime = DateTime.Now.AddSeconds(seconds)
+            Seconds = seconds
         };
         StandInRecords.Add(record);
         _pending.Add(record);

@@ -27,12 +27,6 @@ public class ThreadedJob
         }
     }
 
-    // True once Abort was called: ThreadFunction may check it to stop early; OnFinished is then not called.
-    protected bool IsAborted
-    {
-        get { return _aborted; }
-    }
-
     public virtual void Start()
     {
         _thread = new Thread(Run);

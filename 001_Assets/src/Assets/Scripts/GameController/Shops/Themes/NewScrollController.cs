@@ -142,6 +142,7 @@ public class NewScrollController : MonoBehaviour,  IPointerDownHandler, IPointer
                 if (holder != null) holder.Remove(id);
                 holder = root.GetComponent<FriendHolder>() ?? root.gameObject.AddComponent<FriendHolder>();
                 holder.Add(id);
+                _fButtons[id] = root;
             }
             else
             {
