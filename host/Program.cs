@@ -225,12 +225,12 @@ public static class Program
         {
             return;
         }
-        Component frame = go.GetComponents<Component>().FirstOrDefault(c => c != null && IsFrame(c.GetType()));
+        Frame frame = go.GetComponent<Frame>();
         StringBuilder tail = null;
         if (frame != null)
         {
             // a form is on screen while it is shown (Frame.IsActive)
-            if (!(bool) frame.GetType().GetProperty("IsActive").GetValue(frame))
+            if (!frame.IsActive)
             {
                 return;
             }
@@ -284,17 +284,5 @@ public static class Program
             return "";
         }
         return new string('*', button.GetComponentsInChildren<SpriteRenderer>().Count(r => r.enabled && r.name.StartsWith("Star")));
-    }
-
-    private static bool IsFrame(Type t)
-    {
-        for (; t != null; t = t.BaseType)
-        {
-            if (t.Name == "Frame")
-            {
-                return true;
-            }
-        }
-        return false;
     }
 }
