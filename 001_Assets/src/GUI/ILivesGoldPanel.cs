@@ -8,6 +8,4 @@ public interface ILivesGoldPanel
     void UpdateLivesCounter(int lives);
 
     void UpdateLivesTimer(string timeLeft);
-
-    void UpdateCoinsCounter();
 }

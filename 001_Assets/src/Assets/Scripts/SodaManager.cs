@@ -66,13 +66,4 @@ public class SodaManager
         int level;
         return pos != null && pos.y >= 1 && _levels.TryGetValue(pos.x, out level) && pos.y <= level;
     }
-
-    /// <summary>
-    /// the soda's top row in the column, 0 when there is none
-    /// </summary>
-    public int GetLevel(int x)
-    {
-        int level;
-        return _levels.TryGetValue(x, out level) ? level : 0;
-    }
 }

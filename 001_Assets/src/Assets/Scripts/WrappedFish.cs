@@ -7,11 +7,6 @@ public static class WrappedFish
 {
     private static readonly Dictionary<GamePosition, CandyColor> _wrapped = new Dictionary<GamePosition, CandyColor>();
 
-    public static void Wrap(GamePosition pos, CandyColor color)
-    {
-        _wrapped[pos] = color;
-    }
-
     public static void TryFreeSomeFish()
     {
         var field = GameField.I;

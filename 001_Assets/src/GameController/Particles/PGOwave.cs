@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// a wave effect over the board (a pooled particle effect at a cell)
 /// </summary>
@@ -8,9 +6,4 @@ public class PGOwave : PGO
     public static PGOwave Instance { get; protected set; }
 
     void Awake() { Instance = Instance ?? this; }
-
-    public static void PlaceIt(GamePosition pos, float time)
-    {
-        ParticleManager.ShowEffect(PartHitName.Wave, pos, time, Color.white);
-    }
 }
