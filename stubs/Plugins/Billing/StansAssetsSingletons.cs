@@ -8,16 +8,7 @@ public abstract class SA_Singleton<T> : MonoBehaviour where T : MonoBehaviour
 
     public static T instance
     {
-        get
-        {
-            if (_instance == null)
-            {
-                var go = new GameObject(typeof(T).Name);
-                DontDestroyOnLoad(go);
-                _instance = go.AddComponent<T>();
-            }
-            return _instance;
-        }
+        get { return _instance != null ? _instance : (_instance = SingletonObject.Create<T>()); }
     }
 }
 
@@ -27,15 +18,17 @@ public abstract class ISN_Singleton<T> : MonoBehaviour where T : MonoBehaviour
 
     public static T Instance
     {
-        get
-        {
-            if (_instance == null)
-            {
-                var go = new GameObject(typeof(T).Name);
-                DontDestroyOnLoad(go);
-                _instance = go.AddComponent<T>();
-            }
-            return _instance;
-        }
+        get { return _instance != null ? _instance : (_instance = SingletonObject.Create<T>()); }
+    }
+}
+
+// the hidden object both singleton bases create on first use, kept across scene loads
+internal static class SingletonObject
+{
+    internal static T Create<T>() where T : MonoBehaviour
+    {
+        var go = new GameObject(typeof(T).Name);
+        Object.DontDestroyOnLoad(go);
+        return go.AddComponent<T>();
     }
 }

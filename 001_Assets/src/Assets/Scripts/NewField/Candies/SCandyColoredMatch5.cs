@@ -2,9 +2,10 @@ using System.Collections.Generic;
 
 /// <summary>
 /// colouring candy (a line of five crossed by a line of three): when it goes every candy of the colour of the
-/// candy it was switched with (or of a random colour) takes its colour; a special partner goes off
+/// candy it was switched with (or of a random colour) takes its colour; a special partner goes off.
+/// a super candy like the colour bomb, of the same score
 /// </summary>
-public class SCandyColoredMatch5 : LogicCandy
+public class SCandyColoredMatch5 : SuperMatch5
 {
     public SCandyColoredMatch5() : base(ElementType.SuperColoredMatch5)
     {
@@ -13,21 +14,6 @@ public class SCandyColoredMatch5 : LogicCandy
     public override LogicElement CreateInstance()
     {
         return new SCandyColoredMatch5();
-    }
-
-    public override bool IsSuperCandy
-    {
-        get { return true; }
-    }
-
-    public override bool CanMatchSingleCandy
-    {
-        get { return true; }
-    }
-
-    public override int Score
-    {
-        get { return 20; }
     }
 
     public override void OnRemoved(Hit hit)

@@ -6,7 +6,11 @@ using System.Collections.Generic;
 /// </summary>
 public class SuperMatch5 : LogicCandy
 {
-    public SuperMatch5() : base(ElementType.SuperMatch5)
+    public SuperMatch5() : this(ElementType.SuperMatch5)
+    {
+    }
+
+    protected SuperMatch5(ElementType type) : base(type)
     {
     }
 
