@@ -155,9 +155,7 @@ namespace UnityEngine
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (Type needed in r.Types) if (GetComponent(needed) == null) AddComponent(needed);
             // like Unity, a component without a parameterless constructor is still created
-            Component c = type.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, Type.EmptyTypes) != null
-                ? (Component)Activator.CreateInstance(type, true)
-                : (Component)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+            Component c = (Component)SceneLoader.New(type);
             if (c is Behaviour created) created.enabledFlag = true;
             c.go = this;
             components.Add(c);
