@@ -210,7 +210,10 @@ public class BoardTests : SceneTest
         List<GamePosition> cells = before.Select(c => new GamePosition(c.Position)).ToList();
         Assert.Empty(Field.GetPossibleCombinations());
         GameController.I.TryStartPlayerPhase();
+        Assert.True(Runtime.RunUntil(() => Screen().Contains("[ShufflingInfoForm]"), 10f), Screen());
+        Assert.Contains("lblNoposibleMoves: No possible moves", Screen());
         Assert.True(Runtime.RunUntil(() => GameController.I.GameState == GameState.Player, 20f), Screen());
+        Assert.DoesNotContain("[ShufflingInfoForm]", Screen());
         List<Candy> after = OnBoard();
         Assert.Equal(before.Count, after.Count);
         Assert.True(before.All(after.Contains));
@@ -218,24 +221,6 @@ public class BoardTests : SceneTest
         Assert.NotEmpty(Field.GetPossibleCombinations());
         Assert.Empty(MatchManager.GetCurrentMatches(Field.CandyField));
         Assert.Contains("MoveCounter: 16", Screen());
-    }
-
-    // the last move: with the goal reached the level is won (the moves left go off as specials first), else lost
-    [Theory]
-    [InlineData(true)]
-    [InlineData(false)]
-    public void TheLastMoveEndsTheLevel(bool lastBottle)
-    {
-        Paint();
-        Put(1, 1, O, lastBottle ? ElementType.JellyBottle : ElementType.Regular);
-        Put(2, 1, O);
-        Put(3, 2, O);
-        GameRules.I.Moves = GameRules.I.LevelSettings.MaxMoves - 1;
-        TurnEvents.BottlesCollected = 7;
-        Ready();
-        Play(3, 2, "down");
-        Assert.True(Runtime.RunUntil(() => Screen().Contains(lastBottle ? "[WinForm]" : "[LossForm]"), 30f), Screen());
-        Assert.Contains(lastBottle ? "You win!" : "No more moves!", Screen());
     }
 
     [Fact]

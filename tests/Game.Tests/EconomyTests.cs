@@ -1,4 +1,4 @@
-// The economy: lives spent and given back by the device's clock, coins spent on lives, moves and boosters (and refused when
+// The economy: lives spent and given back by the device's clock, coins spent on lives and boosters (and refused when
 // short), a coin pack bought through the Google Play stand-in, the "lives are full" notification, the promo, the ads
 // (the game's ask for one is seen in its analytics; the ad network stand-in shows nothing).
 using System;
@@ -73,29 +73,6 @@ public class EconomyTests : SceneTest
         Assert.Equal(LivesCounter.MaxLives, LivesCounter.CurrLives);
         Assert.Equal(0, CoinsManager.Coins);
         Assert.DoesNotContain("[BuyLivesForm]", Screen());
-    }
-
-    [Fact]
-    public void BuyingMovesAfterALossTakesCoinsAndIsRefusedWhenCoinsAreShort()
-    {
-        OpenMap();
-        PlayLevel(1);
-        GameRules.I.Moves = GameRules.I.LevelSettings.MaxMoves - 1;
-        Swipe(1, 3, "up");
-        Assert.True(Runtime.RunUntil(() => Screen().Contains("[LossForm]"), 10f), Screen());
-
-        CoinsManager.Coins = Defines.PriceContinueGame - 1;
-        Tap("btnBuyMoves");
-        Assert.Contains("[BuyCoinsForm]", Screen());
-        Assert.Equal(0, GameRules.I.MovesLeft());
-
-        Tap(CoinsClose);
-        CoinsManager.Coins = Defines.PriceContinueGame;
-        Tap("btnBuyMoves");
-        Wait(1f);
-        Assert.Contains("MoveCounter: 5", Screen());
-        Assert.DoesNotContain("[LossForm]", Screen());
-        Assert.Equal(0, CoinsManager.Coins);
     }
 
     [Fact]

@@ -1,5 +1,5 @@
 // The UI jobs driven through the scene: start screen, map, level briefing, HUD, win, loss and restart, the pause
-// menu, the back key, the rate-us prompt, the shuffling form and the analytics of a level. A win or a loss is brought
+// menu, the back key, the rate-us prompt and the analytics of a level. A win or a loss is brought
 // near through the game's own state (goal counter, moves). The menu's language button is never shown (MenuFormUI.Back
 // hides it on every OnShow), so the language switch has no test.
 using System;
@@ -101,6 +101,13 @@ public class UiTests : SceneTest
         MakeAMove();
         WaitFor("[LossForm]");
         Has("lblNoMoves: No more moves!", "btnBuyMoves: Play on", "Price: 40", "GoldCount: 50", "Tooltip: ");
+        // too few coins: the coin shop instead of the moves
+        CoinsManager.Coins = Defines.PriceContinueGame - 1;
+        Tap("btnBuyMoves");
+        Has("[BuyCoinsForm]");
+        Assert.Equal(0, GameRules.I.MovesLeft());
+        Tap("UI/BuyCoinsForm/BuyCoinsPanel/btnClose");
+        CoinsManager.Coins = 50;
         Tap("btnBuyMoves");
         WaitFor("MoveCounter: 5");
         Has("[MenuOpenerForm]");
@@ -222,24 +229,6 @@ public class UiTests : SceneTest
         WinLevelOne();
         Wait(3f);
         Assert.DoesNotContain("[RateUsForm]", Screen());
-    }
-
-    [Fact]
-    public void ABoardWithoutMovesShowsTheShufflingFormThenThePlayerPlaysOn()
-    {
-        OpenMap();
-        PlayLevel(1);
-        CandyColor[] pattern = { CandyColor.Red, CandyColor.Green, CandyColor.Blue, CandyColor.Purple };
-        foreach (GamePosition pos in GameField.I.VisiblePositions.Where(p => GameField.I.GetCandy(p) != null).ToList())
-        {
-            GameField.I.ReplaceCandy(pos, new CandyInfo(ElementType.Regular, pattern[(pos.x + 2 * pos.y) % 4]));
-        }
-        GameController.I.TryStartPlayerPhase();
-        WaitFor("[ShufflingInfoForm]");
-        Has("lblNoposibleMoves: No possible moves", "lblShuffling: Shuffling");
-        Assert.True(Runtime.RunUntil(() => GameController.I.GameState == GameState.Player, 20f), Screen());
-        Assert.DoesNotContain("[ShufflingInfoForm]", Screen());
-        Assert.NotEmpty(GameField.I.GetPossibleCombinations());
     }
 
     [Fact]

@@ -41,7 +41,10 @@ public class CageBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        Sound?.PlayCageBreak();
+        if (Sound != null)
+        {
+            Sound.PlayCageBreak();
+        }
     }
 
     public override Color ToRGBcolor()

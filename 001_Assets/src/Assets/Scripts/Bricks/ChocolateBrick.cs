@@ -27,7 +27,10 @@ public abstract class ChocolateBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        Sound?.PlayChocolateBreak();
+        if (Sound != null)
+        {
+            Sound.PlayChocolateBreak();
+        }
     }
 
     public override void DestroyElement()

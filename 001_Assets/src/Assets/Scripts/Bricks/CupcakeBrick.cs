@@ -23,7 +23,10 @@ public class CupcakeBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        Sound?.PlayCupcakeBreak();
+        if (Sound != null)
+        {
+            Sound.PlayCupcakeBreak();
+        }
     }
 
     public override Color ToRGBcolor()

@@ -24,7 +24,10 @@ public class FrozenBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        Sound?.PlayIceBreak();
+        if (Sound != null)
+        {
+            Sound.PlayIceBreak();
+        }
     }
 
     public override Color ToRGBcolor()

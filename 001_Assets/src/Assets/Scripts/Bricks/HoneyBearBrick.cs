@@ -24,7 +24,10 @@ public class HoneyBearBrick : LogicBrick
     public override void DestroyElement()
     {
         TurnEvents.HoneyBearsCollected++;
-        Sound?.PlayHoneyDestroy();
+        if (Sound != null)
+        {
+            Sound.PlayHoneyDestroy();
+        }
         UpdateProgress();
         base.DestroyElement();
     }

@@ -30,7 +30,10 @@ public class HoneyBrick : LogicBrick
 
     public override void DestroyElement()
     {
-        Sound?.PlayHoneyDestroy();
+        if (Sound != null)
+        {
+            Sound.PlayHoneyDestroy();
+        }
         base.DestroyElement();
     }
 

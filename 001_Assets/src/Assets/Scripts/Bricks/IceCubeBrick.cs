@@ -22,7 +22,10 @@ public class IceCubeBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        Sound?.PlayIceBreak();
+        if (Sound != null)
+        {
+            Sound.PlayIceBreak();
+        }
     }
 
     public override Color ToRGBcolor()

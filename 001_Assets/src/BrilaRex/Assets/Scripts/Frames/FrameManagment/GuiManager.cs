@@ -472,7 +472,11 @@ public class GuiManager : MonoBehaviour
                         PromoOpenerForm.Show(
                             () =>
                             {
-                                ShowPromo(GuiMapForm); if (cb != null) cb();
+                                ShowPromo(GuiMapForm);
+                                if (cb != null)
+                                {
+                                    cb();
+                                }
                             }
                         );
                     };
