@@ -60,6 +60,11 @@ public static class Program
                 Console.WriteLine("error: " + e.Message);
             }
         }
+        if (!Runtime.QuitRequested)
+        {
+            // closing the app, as the player does: OnApplicationQuit goes to the game
+            Application.Quit();
+        }
         Console.WriteLine("bye");
         if (server != null)
         {
@@ -100,13 +105,17 @@ public static class Program
                 Runtime.PressKey((KeyCode) Enum.Parse(typeof(KeyCode), words[1], true));
                 Runtime.Advance(0.5f);
                 break;
+            case "background":
+            case "foreground":
+                Runtime.Pause(words[0].ToLowerInvariant() == "background");
+                break;
             case "screen":
                 Console.Write(Screen());
                 break;
             case "quit":
                 return false;
             default:
-                Console.WriteLine("commands: wait [s] | frame [n] | tap <name> | swipe <col> <row> <up|down|left|right> | key <KeyCode> | screen | quit");
+                Console.WriteLine("commands: wait [s] | frame [n] | tap <name> | swipe <col> <row> <up|down|left|right> | key <KeyCode> | background | foreground | screen | quit");
                 break;
         }
         return true;
@@ -127,12 +136,22 @@ public static class Program
         {
             "up" => GamePosition.DirUp, "down" => GamePosition.DirDown, "left" => GamePosition.DirLeft, _ => GamePosition.DirRight
         };
+        // the board settles until the player's turn or the level's end, or until a form comes on screen that was not
+        // there before (shuffling, soda crush, win, loss): that one stays on screen, and `wait` goes on
+        List<Frame> before = ShownForms();
+        Func<bool> newForm = () => ShownForms().Except(before).Any();
         Runtime.Swipe(Camera.main.WorldToScreenPoint(GameField.CalcWorldPosition(from, 0f)),
             Camera.main.WorldToScreenPoint(GameField.CalcWorldPosition(from + dir, 0f)));
-        Runtime.Advance(0.5f);
-        Runtime.RunUntil(() => GameController.I.GameState == GameState.Player || TurnEvents.IsLevelFinished, 30f);
-        Runtime.Advance(1f);
+        float settle = Time.unscaledTime + 0.5f;
+        Runtime.RunUntil(() => newForm() || Time.unscaledTime >= settle
+            && (GameController.I.GameState == GameState.Player || TurnEvents.IsLevelFinished), 30f);
+        Runtime.RunUntil(newForm, 1f);
         Console.Write(Board(field));
+    }
+
+    private static List<Frame> ShownForms()
+    {
+        return Object.FindObjectsOfType<Frame>().Where(f => f.IsActive && f.gameObject.activeInHierarchy).ToList();
     }
 
     // The board as a grid, top row first: a candy is its colour's letter and its kind (b1..b3 bottles, -|
@@ -154,14 +173,14 @@ public static class Program
                 {
                     cell += "/" + brick.BT;
                 }
-                sb.Append((cell.Length == 0 ? "." : cell).PadRight(7));
+                sb.Append((cell.Length == 0 ? "." : cell).PadRight(8));
             }
             sb.AppendLine();
         }
         sb.Append("   ");
         for (int x = 1; x <= field.CandyField.Width; x++)
         {
-            sb.Append(x.ToString().PadRight(7));
+            sb.Append(x.ToString().PadRight(8));
         }
         return sb.AppendLine().ToString();
     }

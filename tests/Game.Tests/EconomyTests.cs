@@ -90,7 +90,7 @@ public class EconomyTests : SceneTest
         Assert.Equal(50 - hammer.Price, CoinsManager.Coins);
 
         Tap("ClickMask1");
-        Assert.Contains(" 3 R      Ob1    Bb1", Screen());
+        Assert.Contains(" 3 R       Ob1     Bb1", Screen());
         Swipe(3, 3, "up");
         Assert.Equal(hammer.CountInOneBuy - 1, hammer.Count);
         Assert.DoesNotContain("ProgressCount: 0/8", Screen());
@@ -103,6 +103,7 @@ public class EconomyTests : SceneTest
         OpenMap();
         Tap("UI/GoldForm/GoldPanel/ClickMask");
         Assert.True(Runtime.RunUntil(() => Screen().Contains("BuyButton2: $4.99"), 15f), Screen());
+        Assert.Contains("lblPursheCoin: Any purchase disables ads!", Screen());
 
         Tap("BuyButton1");
         Wait(1f);
@@ -118,6 +119,11 @@ public class EconomyTests : SceneTest
         Assert.Equal(50 + Defines.CoinPackValues[1], CoinsManager.Coins);
         Assert.False(AdsManager.AdsEnabled);
         Assert.Contains(GA.StandInEvents, e => e.Currency == "USD" && e.Amount == Defines.CoinPackUSDPrices[1]);
+        Tap("btnOk");
+        Tap(CoinsClose);
+        Tap("UI/GoldForm/GoldPanel/ClickMask");
+        Assert.True(Runtime.RunUntil(() => Screen().Contains("lblLabelCoin: Buy coins"), 15f), Screen());
+        Assert.DoesNotContain("disables ads", Screen());
     }
 
     [Fact]
@@ -138,6 +144,11 @@ public class EconomyTests : SceneTest
         Runtime.Pause(true);
         Assert.Empty(AndroidNotificationManager.StandInPending);
         Assert.Equal("CancelAll", AndroidNotificationManager.StandInRecords.Last().Action);
+
+        // the toggle on again: closing the app schedules it
+        Tap("tglNotiffier");
+        Application.Quit();
+        Assert.Single(AndroidNotificationManager.StandInPending);
     }
 
     [Fact]

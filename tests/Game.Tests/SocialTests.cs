@@ -119,6 +119,7 @@ public class SocialTests : SceneTest
         FacebookButton();
         Tap("btnMenuOpener");
         Assert.Contains("Log in", Screen());
+        Assert.DoesNotContain("+20", Screen());
         Tap("btnFacebook");
         Wait(3f);
         Assert.Contains("Log out", Screen());
