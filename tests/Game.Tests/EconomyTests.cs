@@ -1,6 +1,6 @@
 // The economy: lives spent and given back by the device's clock, coins spent on lives and boosters (and refused when
 // short), a coin pack bought through the Google Play stand-in, the "lives are full" notification, the promo, the ads
-// (the game's ask for one is seen in its analytics; the ad network stand-in shows nothing).
+// (asked of the AdMob stand-in, which shows it, and reported in the game's analytics).
 using System;
 using System.Linq;
 using UnityEngine;
@@ -169,25 +169,39 @@ public class EconomyTests : SceneTest
     [Fact]
     public void AnAdIsAskedForOnEveryThirdPlayFromLevelSixUntilACoinPackIsBought()
     {
-        Func<int> adsAskedFor = () => GA.StandInEvents.Count(e => e.EventName == "AdMob:InterstitialRequested");
+        Func<string, int> adEvents = action => GA.StandInEvents.Count(e => e.EventName == "AdMob:" + action);
         LevelsController.LastOpenedLevel = 6;
         OpenMap();
         foreach (int level in new[] { 5, 6, 6, 6 })
         {
-            Assert.Equal(0, adsAskedFor());
+            Assert.Equal(0, adEvents("InterstitialRequested"));
             PlayLevel(level);
             BackToMap();
         }
-        Assert.Equal(1, adsAskedFor());
+        Assert.Equal(1, adEvents("InterstitialRequested"));
+        Assert.Equal(1, adEvents("InterstitialShown"));
+        Assert.Single(AdMobInterstitial.StandInShown);
+
+        // the ad network has no ad: its error is reported and nothing is shown
+        AdMobInterstitial.StandInLoadFails = true;
+        PlayLevelSixThreeTimes();
+        Assert.Equal(2, adEvents("InterstitialRequested"));
+        Assert.Equal(1, adEvents("InterstitialFailed:NoFill"));
+        Assert.Single(AdMobInterstitial.StandInShown);
 
         // a coin pack bought: the flag the purchase saves, read when the map is shown
         PlayerPrefs.SetInt("Purchased", 1);
-        StartWithLives(5, DateTime.UtcNow);
-        for (int i = 0; i < 3; i++)
+        PlayLevelSixThreeTimes();
+        Assert.Equal(2, adEvents("InterstitialRequested"));
+
+        void PlayLevelSixThreeTimes()
         {
-            PlayLevel(6);
-            BackToMap();
+            StartWithLives(5, DateTime.UtcNow);
+            for (int i = 0; i < 3; i++)
+            {
+                PlayLevel(6);
+                BackToMap();
+            }
         }
-        Assert.Equal(1, adsAskedFor());
     }
 }

@@ -2,5 +2,6 @@
 public enum AdMobAction
 {
     InterstitialRequested,
+    InterstitialShown,
     InterstitialFailed
 }

@@ -36,7 +36,16 @@ public static class AdsManager
 
         _playsSinceAd = 0;
         GAMessageManager.AdMobAction(AdMobAction.InterstitialRequested);
-        // this build links no ad network: the request fails and nothing is shown
-        GAMessageManager.AdMobAction(AdMobAction.InterstitialFailed, "NoAdNetwork");
+        // the ad network answers later: a loaded ad is shown at once, a failure is reported with the network's error
+        var interstitial = new AdMobInterstitial();
+        interstitial.Loaded += () => ShowInterstitial(interstitial);
+        interstitial.FailedToLoad += error => GAMessageManager.AdMobAction(AdMobAction.InterstitialFailed, error);
+        interstitial.Load();
+    }
+
+    private static void ShowInterstitial(AdMobInterstitial interstitial)
+    {
+        interstitial.Show();
+        GAMessageManager.AdMobAction(AdMobAction.InterstitialShown);
     }
 }
