@@ -17,8 +17,6 @@ public class AdMobInterstitial
     public event Action Loaded;
     public event Action<string> FailedToLoad;
 
-    bool _loaded;
-
     public void Load()
     {
         bool fails = StandInLoadFails;
@@ -33,7 +31,6 @@ public class AdMobInterstitial
                 }
                 return;
             }
-            _loaded = true;
             if (Loaded != null)
             {
                 Loaded();
@@ -43,12 +40,6 @@ public class AdMobInterstitial
 
     public void Show()
     {
-        if (!_loaded)
-        {
-            Debug.Log("[AdMob] interstitial not loaded: nothing shown");
-            return;
-        }
-        _loaded = false;
         StandInShown.Add(this);
         Debug.Log("[AdMob] interstitial shown");
     }
