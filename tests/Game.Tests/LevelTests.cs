@@ -4,20 +4,13 @@ using Xunit;
 
 public class LevelTests : GameTest
 {
-    private static readonly int[] Missing = { 2, 20, 21, 22, 23 };
-
     [Fact]
-    public void EveryExistingLevelLoadsAndIsValidAndMissingOnesAreNull()
+    public void EveryLevelLoadsAndIsValid()
     {
         foreach (int n in Enumerable.Range(1, 180))
         {
             LevelSettings level = Levels.GetLevel(n);
-            Assert.Equal(!Missing.Contains(n), Levels.DoesLevelExist(n));
-            if (Missing.Contains(n))
-            {
-                Assert.Null(level);
-                continue;
-            }
+            Assert.True(Levels.DoesLevelExist(n), "level " + n);
             Assert.True(level != null && level.AreValid(), "level " + n);
             Assert.Equal(level.Type, level.VictoryCondition.LevelType);
             Assert.False(string.IsNullOrEmpty(level.GoalText()), "goal text of level " + n);

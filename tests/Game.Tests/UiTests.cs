@@ -83,13 +83,32 @@ public class UiTests : SceneTest
         WaitFor("[SodaCrushInfoForm]");
         Has("[SodaCrushInfoForm]", "lblYouWin: You win!");
         WaitFor("[WinForm]");
-        Has("lblYouWinText: You win!", "LevelCaption: Level 1", "ScoresCaption: Score ", "btnNext: Go to map");
+        Has("lblYouWinText: You win!", "LevelCaption: Level 1", "ScoresCaption: Score ", "btnNext: Next");
         int stars = GameRules.I.GetStars();
         Assert.Contains("stars: " + stars + "/3", Screen().Substring(Screen().IndexOf("[WinForm]")));
         Assert.Equal(stars, PlayerPrefs.GetInt("Level_1_Stars"));
-        Tap("btnNext");
+        Tap("btnClose");
         WaitFor("[Map]");
         Has("Label: 1" + new string('*', stars) + " 2 3");
+    }
+
+    [Fact]
+    public void WinningLevelTwoOpensLevelThreeOnTheMap()
+    {
+        LevelsController.LastOpenedLevel = 2;
+        OpenMap();
+        PlayLevel(2);
+        Has("ProgressCount: 0/8", "MoveCounter: 18");
+        TurnEvents.BottlesCollected = 8;
+        MakeAMove();
+        WaitFor("[WinForm]");
+        Has("LevelCaption: Level 2");
+        Tap("btnNext");
+        WaitFor("LevelCaption: Level 3");
+        Tap("btnClose");
+        Assert.Equal(3, LevelsController.LastOpenedLevel);
+        Assert.True(Runtime.FindActive("Level3").GetComponent<LevelButton>().IsOpened);
+        Assert.False(Runtime.FindActive("Level4").GetComponent<LevelButton>().IsOpened);
     }
 
     [Fact]
@@ -203,7 +222,7 @@ public class UiTests : SceneTest
         Assert.Equal(0, PlayerPrefs.GetInt("victories"));
 
         PlayerPrefs.SetInt("victories", 9);
-        Tap("btnNext");
+        Tap("btnClose");
         WaitFor("[Map]");
         WinLevelOne();
         WaitFor("[RateUsForm]");
@@ -224,7 +243,7 @@ public class UiTests : SceneTest
 
         // once rated (or "No, thanks") it is never offered again
         PlayerPrefs.SetInt("victories", 9);
-        Tap("btnNext");
+        Tap("btnClose");
         WaitFor("[Map]");
         WinLevelOne();
         Wait(3f);
