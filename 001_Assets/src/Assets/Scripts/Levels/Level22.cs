@@ -8,7 +8,7 @@ public class Level22 : PullBearsLevelSettings
         SpawnSet = SpawnSet5Colors;
         MaxMoves = 25;
 
-        VictoryCondition = new PullBearsCondition(2);
+        VictoryCondition = new PullBearsCondition(3);
         DefineStarsScore(300, 4000, 6000);
 
         LevelPart firstPart = new LevelPart
@@ -41,7 +41,7 @@ public class Level22 : PullBearsLevelSettings
                 { BT.Reg, BT.Reg, BT.Reg, BT.Reg, BT.Reg, BT.Reg, BT.Reg, BT.Reg, BT.Reg },
             },
 
-            PartVCondition = new PullBearsCondition(2),
+            PartVCondition = new PullBearsCondition(3),
             CandyMatrix = new[,]
             {
                 { Def, Def, Def, Def, Def, Def, Def, Def, Def },
@@ -52,11 +52,11 @@ public class Level22 : PullBearsLevelSettings
                 { Def, Def, Def, Def, Def, Def, Def, Def, Def },
                 { Def, Def, BBl, Def, Def, Def, BRe, Def, Def },
                 { Def, Def, Def, Def, Def, Def, Def, Def, Def },
-                { Def, Def, Bea, Def, Def, Def, Bea, Def, Def },
+                { Def, Bea, Def, Def, Bea, Def, Def, Bea, Def },
             }
         };
 
-        firstPart.InitialSodaPositions = new InitialSodaPositions(firstPart.Width, 3, 1, -1, 1);
+        firstPart.InitialSodaPositions = new InitialSodaPositions(firstPart.Width, 2, 1, -1, 1);
         LevelParts.Add(firstPart);
     }
 }
