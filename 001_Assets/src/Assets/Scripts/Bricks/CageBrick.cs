@@ -41,10 +41,7 @@ public class CageBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        if (Sound != null)
-        {
-            Sound.PlayCageBreak();
-        }
+        Sound.PlayCageBreak();
     }
 
     public override Color ToRGBcolor()

@@ -27,10 +27,7 @@ public abstract class ChocolateBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        if (Sound != null)
-        {
-            Sound.PlayChocolateBreak();
-        }
+        Sound.PlayChocolateBreak();
     }
 
     public override void DestroyElement()

@@ -23,10 +23,7 @@ public class CupcakeBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        if (Sound != null)
-        {
-            Sound.PlayCupcakeBreak();
-        }
+        Sound.PlayCupcakeBreak();
     }
 
     public override Color ToRGBcolor()

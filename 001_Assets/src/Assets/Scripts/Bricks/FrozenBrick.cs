@@ -24,10 +24,7 @@ public class FrozenBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        if (Sound != null)
-        {
-            Sound.PlayIceBreak();
-        }
+        Sound.PlayIceBreak();
     }
 
     public override Color ToRGBcolor()

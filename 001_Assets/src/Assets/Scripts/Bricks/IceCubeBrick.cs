@@ -22,10 +22,7 @@ public class IceCubeBrick : LogicBrick
 
     protected override void PlayHitSound()
     {
-        if (Sound != null)
-        {
-            Sound.PlayIceBreak();
-        }
+        Sound.PlayIceBreak();
     }
 
     public override Color ToRGBcolor()

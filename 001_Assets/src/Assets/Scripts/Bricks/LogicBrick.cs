@@ -103,7 +103,10 @@ public abstract class LogicBrick : LogicElement
             _touchedBy.Add(hit.Match);
         }
         EvolutionValue--;
-        PlayHitSound();
+        if (Sound != null)
+        {
+            PlayHitSound();
+        }
     }
 
     protected virtual void PlayHitSound()
