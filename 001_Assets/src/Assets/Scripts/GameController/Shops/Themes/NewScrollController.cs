@@ -134,7 +134,9 @@ public class NewScrollController : MonoBehaviour,  IPointerDownHandler, IPointer
             if (!_fButtons.ContainsKey(id))
             {
                 _fButtons.Add(id, root);
-                root.gameObject.AddComponent<FriendHolder>().Add(id);
+                var newHolder = root.GetComponent<FriendHolder>();
+                if (newHolder == null) newHolder = root.gameObject.AddComponent<FriendHolder>();
+                newHolder.Add(id);
             }
             var holder = _fButtons[id].GetComponent<FriendHolder>(); 
             if (_fButtons[id].buttonTag != tag)
