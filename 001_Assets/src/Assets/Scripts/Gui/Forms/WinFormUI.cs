@@ -88,11 +88,11 @@ public class WinFormUI : FriendsFormUI {
         else
         if (LevelsController.IsLevelOpened(level + 1) && Levels.DoesLevelExist(level + 1)) {
             _btnNext.GetComponentInChildren<Text>().text = LocalizationManager.Instance.GetStringByKey(LocalizationKeys.Next);
-            _childrenEventDict["_btnNext"] = (form, child) => form.NextLevel();
+            _childrenEventDict["btnNext"] = (form, child) => form.NextLevel();
         }
         else {
             _btnNext.GetComponentInChildren<Text>().text = LocalizationManager.Instance.GetStringByKey(LocalizationKeys.GoToMap);
-            _childrenEventDict["_btnNext"] = (form, child) => form.Close();
+            _childrenEventDict["btnNext"] = (form, child) => form.Close();
         }
 
         base.OnShow();
