@@ -102,7 +102,7 @@ public class MessageFormUI : FormUI
         if (okName == string.Empty)
         {
             _btnOk.GetComponentInChildren<Text>().text = LocalizationManager.Instance.GetStringByKey(LocalizationKeys.Ok);
-            this.OkAction = null;
+            this.OkAction = OkAction;
         }
         else
         {
