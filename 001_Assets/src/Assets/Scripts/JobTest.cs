@@ -59,5 +59,15 @@ public class JobManager : MonoBehaviour
                 return;
             }
         }
+
+        var pending = JobQueue.ToArray();
+        JobQueue.Clear();
+        foreach (var p in pending)
+        {
+            if (p != job)
+            {
+                JobQueue.Enqueue(p);
+            }
+        }
     }
 }
