@@ -686,7 +686,13 @@ public class SocialFormUI : FormUI
     {
         _socialListItems.Clear();
         _numberOfPages = -1;
+        _currentPage = 0;
+        _currPage.text = (_currentPage + 1).ToString();
         _allContactsToggle.isOn = false;
+        foreach (var obj in _hidableObjects)
+        {
+            obj.SetActive(true);
+        }
     }
 
     public override void OnHide()
