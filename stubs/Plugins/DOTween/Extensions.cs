@@ -94,6 +94,11 @@ namespace DG.Tweening
             return t != null && t.isComplete;
         }
 
+        public static bool IsActive(this Tween t)
+        {
+            return t != null && t.active;
+        }
+
         public static YieldInstruction WaitForCompletion(this Tween t)
         {
             return StandInLoop.Instance.StartCoroutine(WaitWhile(() => t.active && !t.isComplete));
@@ -166,13 +171,18 @@ namespace DG.Tweening
             }, endValue, duration);
         }
 
-        // Rotates the local Euler angles towards endValue the short way round (DOTween's RotateMode.Fast).
-        public static Tweener DOLocalRotate(this Transform target, Vector3 endValue, float duration)
+        // Rotates the local Euler angles towards endValue the short way round (RotateMode.Fast),
+        // or straight to endValue, past 360 (RotateMode.FastBeyond360).
+        public static Tweener DOLocalRotate(this Transform target, Vector3 endValue, float duration, RotateMode mode = RotateMode.Fast)
         {
             var tween = DOTween.Create(() => target.localEulerAngles, v => target.localRotation = Quaternion.Euler(v.x, v.y, v.z),
                 endValue, duration, DOTween.LerpVector3, (a, b) => a + b);
             tween.onStartup = t =>
             {
+                if (mode == RotateMode.FastBeyond360)
+                {
+                    return;
+                }
                 Vector3 s = t.startValue;
                 Vector3 e = t.endValue;
                 t.endValue = new Vector3(Shortest(s.x, e.x), Shortest(s.y, e.y), Shortest(s.z, e.z));

@@ -18,6 +18,12 @@ namespace DG.Tweening
         InOutExpo
     }
 
+    public enum RotateMode
+    {
+        Fast,
+        FastBeyond360
+    }
+
     public enum PathType
     {
         Linear,

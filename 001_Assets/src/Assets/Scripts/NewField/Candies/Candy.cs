@@ -150,7 +150,7 @@ public class Candy : GameElement
         StopDOTween();
         if (DCandy != null)
         {
-            _effectTween = DCandy.transform.DOLocalRotate(new Vector3(0, 0, 360), 0.5f).SetAs(new TweenParams().SetLoops(-1));
+            _effectTween = DCandy.transform.DOLocalRotate(new Vector3(0, 0, 360), 0.5f, RotateMode.FastBeyond360).SetAs(new TweenParams().SetLoops(-1));
         }
     }
 
@@ -171,7 +171,7 @@ public class Candy : GameElement
     // the hint: a short hop
     public void Jump()
     {
-        if (DCandy == null || _effectTween != null && !_effectTween.IsComplete())
+        if (DCandy == null || _effectTween != null && _effectTween.IsActive() && !_effectTween.IsComplete())
         {
             return;
         }
