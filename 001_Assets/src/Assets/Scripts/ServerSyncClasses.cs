@@ -161,7 +161,7 @@ public class UserData
         CoinsManager.Coins = Coins;
         LevelsController.LastOpenedLevel = LastOpenedLevel;
         int lastLevel = 1;
-        foreach (var level in LevelsData)
+        foreach (var level in LevelsData ?? new LevelData[0])
         {
             LevelsController.SetLevelData(level.lvlNum, level.lvlStars, level.lvlScore);
             if (lastLevel < level.lvlNum) lastLevel = level.lvlNum;
@@ -176,15 +176,16 @@ public class UserData
         {
             var splitedData = rawLevelData.Split("|".ToCharArray());
             var levels = new LevelData[splitedData.Count(item => item.Length > 4)];
+            int n = 0;
             for (int i = 0; i < splitedData.Length; i++)
             {
                 if (splitedData[i].Length < 5)
                     continue;
 
                 var splt = splitedData[i].Split(";".ToCharArray());
-                levels[i].lvlNum = XmlParser.ConvertStringToInt(splt[0]);
-                levels[i].lvlScore = XmlParser.ConvertStringToInt(splt[1]);
-                levels[i].lvlStars = XmlParser.ConvertStringToInt(splt[2]);
+                levels[n].lvlNum = XmlParser.ConvertStringToInt(splt[0]);
+                levels[n].lvlScore = XmlParser.ConvertStringToInt(splt[1]);
+                levels[n++].lvlStars = XmlParser.ConvertStringToInt(splt[2]);
             }
             return levels;
         }
