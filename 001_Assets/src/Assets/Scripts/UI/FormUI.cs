@@ -183,7 +183,7 @@ public class FormUI : FrameUI
         set
         {
             _animationIndex = value;
-            if (_animator.enabled)
+            if (_animator != null && _animator.enabled)
             {
                 if (_animator.GetInteger("animationIndex") != _animationIndex)
                 {
