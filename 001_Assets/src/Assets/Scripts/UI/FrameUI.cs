@@ -91,7 +91,7 @@ public class FrameUI : Frame, IChildEventHandlerUI
         }
 
         ChildCounter += 1;
-        if (ChildrenNames == null && ChildrenEventDict == null)
+        if (ChildrenNames == null && ChildrenEventDict == null && ChildrenEventInitDict == null)
         {
             return;
         }
