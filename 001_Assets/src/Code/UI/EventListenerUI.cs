@@ -100,7 +100,10 @@ public class EventListenerUI : MonoBehaviour, IPointerDownHandler {
                 yield break;
             }
 
-            if (!TryFindUI()) {
+            if (_attachThisGameObject) {
+                _instance = gameObject;
+                OnSearchCompleted();
+            } else if (!TryFindUI()) {
                 // for example NavbarButtons can be instantiated later in RootMenu so we should try to find
                 StartCoroutine(MakeATryFindUILater());
             } else {
