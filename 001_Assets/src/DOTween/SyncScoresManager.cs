@@ -143,6 +143,10 @@ public class SyncScoresManager : MonoBehaviour
                     SyncData();
                 }
             }
+            else if (OnFail != null)
+            {
+                OnFail();
+            }
         }
         else
         {
@@ -385,7 +389,7 @@ public class SyncScoresManager : MonoBehaviour
         for (int i = 0; i < friendsSocialIds.Length; i++)
         {
             string id = GetHashFromID(friendsSocialIds[i]);
-            _socialIdToDbId.Add(id, friendsSocialIds[i]);
+            _socialIdToDbId[id] = friendsSocialIds[i];
             form.AddField("friend_" + i, id);
         }
         return form;
