@@ -162,7 +162,7 @@ namespace System
 					Renderer.sprite = CheckedDisabledView;
 				else
 				{
-					Renderer.sprite = CheckedEnabledView;
+					Renderer.sprite = CheckedEnabledView != null ? CheckedEnabledView : EnabledView;
 					Renderer.color = new Color(0.7450981f, 0.7450981f, 0.7450981f);
 				}
 			}
