@@ -5,5 +5,5 @@ public class PGOwave : PGO
 {
     public static PGOwave Instance { get; protected set; }
 
-    void Awake() { Instance = Instance ?? this; }
+    void Awake() { if (Instance == null) Instance = this; }
 }
