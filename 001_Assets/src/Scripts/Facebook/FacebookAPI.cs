@@ -273,7 +273,6 @@ public class FacebookAPI : MonoBehaviour
             if (fb.TryDeserialize(ser))
             {
                 Log("[FACEBOOK] deserialized! name: " + fb.Name + "; ID: " + fb.ID);
-                DeleteFriend(i);
                 if (!facebookFriends.Contains(fb))
                     facebookFriends.Add(fb);
             }
@@ -443,6 +442,12 @@ public class FacebookAPI : MonoBehaviour
         if (result.Error != null)
         {
             Log("[FACEBOOK] get friends error: " + result.Error);
+            StopWaitingForLogin();
+            if (_connectFailed != null)
+            {
+                _connectFailed();
+                _connectFailed = null;
+            }
             return;
         }
         if (result.Text != string.Empty)
@@ -546,7 +551,8 @@ public class FacebookAPI : MonoBehaviour
         else
         {
             Log("[FACEBOOK]: Resumed");
-            Login(callback: _friendsCollectedCallback, type: _currRequestType);
+            if (FB.IsLoggedIn)
+                Login(callback: _friendsCollectedCallback, type: _currRequestType);
         }
     }
 
