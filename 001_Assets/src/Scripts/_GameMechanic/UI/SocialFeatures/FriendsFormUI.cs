@@ -277,7 +277,7 @@ public abstract class FriendsFormUI : FormUI
 
     void Awake()
     {
-        Instance = Instance ?? this;
+        if (Instance == null) Instance = this;
     }
 
     public override void OnShow()
