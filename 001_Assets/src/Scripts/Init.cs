@@ -13,7 +13,7 @@ public class Init : MonoBehaviour
         PPManager.UpdateLastPromoSyncTime();
         NotificationsController.CollectWP8NotificationsAnalytics();
         InitProcess = StartCoroutine(DoDelayedActions());
-        Instance = Instance ?? this;
+        if (Instance == null) Instance = this;
     }
 
     IEnumerator DoDelayedActions()

@@ -14,7 +14,7 @@ public class JobManager : MonoBehaviour
 
     private void Awake()
     {
-        _instance = _instance ?? this;
+        if (_instance == null) _instance = this;
     }
 
     private void Update()

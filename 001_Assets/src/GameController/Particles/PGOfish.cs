@@ -9,7 +9,7 @@ public class PGOfish : PGO
 {
     public static PGOfish Instance { get; protected set; }
 
-    private void Awake() => Instance = Instance ?? this;
+    private void Awake() { if (Instance == null) Instance = this; }
 
     protected override GameObject Create(Vector3 pos, PoolElementType eType, float destroyTimout = -1f, Transform parentTransform = null,
         Dictionary<string, object> extraArgs = null)

@@ -24,7 +24,7 @@ public class PGOlightning : PGO
     public static readonly int NofChains = 2;
     public static PGOlightning Instance { get; protected set; }
 
-    void Awake() { Instance = Instance ?? this; }
+    void Awake() { if (Instance == null) Instance = this; }
 
     protected override GameObject Create(object action, List<PGOargs> args)
     {

@@ -6,7 +6,7 @@ public class PGOlightningChain : PGO
 {
     public static PGOlightningChain Instance { get; protected set; }
 
-    void Awake() { Instance = Instance ?? this; }
+    void Awake() { if (Instance == null) Instance = this; }
 
     protected override GameObject Create(Vector3 pos, PoolElementType eType, float destroyTimout = -1, Transform parentTransform = null,
         Dictionary<string, object> extraArgs = null)

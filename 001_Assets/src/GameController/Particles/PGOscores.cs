@@ -6,7 +6,7 @@ public class PGOscores : PGO
 {
     public static PGOscores Instance { get; protected set; }
 
-    void Awake() { Instance = Instance ?? this; }
+    void Awake() { if (Instance == null) Instance = this; }
 
     // EXTERNAL USAGE
     public static void PlaceIt(GamePosition pos, float dy, float t, int scores, CandyColor color)

@@ -8,7 +8,7 @@ public class PGOstretcher : PGO
 {
     public static PGOstretcher Instance { get; protected set; }
 
-    void Awake() { Instance = Instance ?? this; }
+    void Awake() { if (Instance == null) Instance = this; }
 
     protected override GameObject Create(Vector3 pos, PoolElementType eType, float destroyTimout = -1, Transform parentTransform = null,
         Dictionary<string, object> extraArgs = null)

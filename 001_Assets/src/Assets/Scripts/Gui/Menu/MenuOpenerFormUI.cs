@@ -45,7 +45,7 @@ public class MenuOpenerFormUI : FormUI
 
     private void Awake()
     {
-        Instance = Instance ?? this;
+        if (Instance == null) Instance = this;
     }
 
     protected override void OnAllChildrenInitialized()

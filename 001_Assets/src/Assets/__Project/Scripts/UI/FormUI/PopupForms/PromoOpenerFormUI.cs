@@ -53,7 +53,7 @@ public class PromoOpenerFormUI : FormUI
     #region Events
     private void Awake()
     {
-        Instance = Instance ?? this;
+        if (Instance == null) Instance = this;
     }
 
     protected override void OnAllChildrenInitialized()
