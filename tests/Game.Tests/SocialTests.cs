@@ -120,8 +120,20 @@ public class SocialTests : SceneTest
         Tap("btnMenuOpener");
         Assert.Contains("Log in", Screen());
         Assert.DoesNotContain("+20", Screen());
-        Tap("btnFacebook");
-        Wait(3f);
+        // logging in again asks for the same friends' scores again, without an error
+        var errors = new StringWriter();
+        TextWriter console = Console.Error;
+        Console.SetError(errors);
+        try
+        {
+            Tap("btnFacebook");
+            Wait(3f);
+        }
+        finally
+        {
+            Console.SetError(console);
+        }
+        Assert.Equal(string.Empty, errors.ToString());
         Assert.Contains("Log out", Screen());
         Tap("btnFacebook");
         Assert.Contains("Log in", Screen());
