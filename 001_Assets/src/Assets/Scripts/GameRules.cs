@@ -1,13 +1,193 @@
+using System;
+using System.Linq;
 using UnityEngine;
 
-public struct FriendColor
+public abstract class GameCondition
 {
-    public static readonly Color Friend = new Color(1f, 157 / 255f, 1f, 1f);
-    public static readonly Color Self = new Color(104 / 255f, 183 / 255f, 1f, 1f);
+    //used for game condition defining
+    public LevelType LevelType;
+
+    public abstract int GetProgress();
+    public abstract int GetProgressTarget();
+
+    public virtual bool CheckCondition()
+    {
+        return GetProgress() >= GetProgressTarget();
+    }
 }
 
-public struct LayerName
+public class GameExeption : Exception
 {
-    public static string GameLogic = "GameLogic";
-    public static string Spawners = "Spawners";
+    public GameExeption(string msg) : base(msg)
+    {
+    }
+}
+
+public class GameRules
+{
+    //hard defined type of current level
+    public LevelType LevelType;
+    //parameters of current level
+    public LevelSettings LevelSettings;
+
+    public LevelPart CurrentLevelPart;
+    public LevelRegion CurrentLevelRegion;
+    public GameCondition VictoryCondition;
+    [HideInInspector]
+    private static GameRules _instance = null;
+
+    private int _moves;
+    public int Moves
+    {
+        get { return _moves; }
+        set
+        {
+            _moves = value;
+            GuiManager.Instance.UpdateMovesCounter();
+        }
+    }
+
+    #region conditions
+
+    public GameRules()
+    {
+        if (_instance == null)
+            _instance = this;
+        else
+            throw new GameExeption("Duplicate Game Rules");
+    }
+
+    public static GameRules I
+    {
+        get { return _instance; }
+    }
+
+    #endregion
+
+    public void IncreaseMoves()
+    {
+        Moves = Mathf.Min(Moves + 1, LevelSettings.MaxMoves);
+    }
+
+    public void Init(LevelSettings levelSettings)
+    {
+        Clear();
+        LevelSettings = levelSettings;
+        CurrentLevelPart = levelSettings.LevelParts[0];
+        if (CurrentLevelPart.LevelRegions.Count > 0)
+        {
+            CurrentLevelRegion = CurrentLevelPart.LevelRegions[0];
+        }
+        else
+        {
+            CurrentLevelRegion = null;
+        }
+        Moves = 0;
+        TurnEvents.ScoresCollected = 0;
+        VictoryCondition = LevelSettings.VictoryCondition;
+        LevelType = levelSettings.Type;
+        switch (LevelType)
+        {
+            case LevelType.JellyBears:
+                TurnEvents.BearsCollected = 0;
+                break;
+            case LevelType.Chocolate:
+                TurnEvents.ChocolateLeft = levelSettings.InitialChocolateNumber;
+                break;
+            case LevelType.Gum:
+                TurnEvents.GumLeft = levelSettings.InitialGumNumber;
+                break;
+            case LevelType.Bottles:
+                TurnEvents.BottlesCollected = 0;
+                break;
+            case LevelType.FrozenBears:
+                TurnEvents.BearsFound = 0;
+                break;
+            case LevelType.HoneyBears:
+                TurnEvents.HoneyBearsCollected = 0;
+                break;
+        }
+    }
+
+    public void Clear()
+    {
+        _moves = 0;
+        LevelType = LevelType.None;
+    }
+
+    public bool CheckVictory()
+    {
+        bool isLastPart = (LevelSettings.LevelParts.IndexOf(CurrentLevelPart) == LevelSettings.LevelParts.Count - 1);
+        return isLastPart && LevelSettings.VictoryCondition.CheckCondition();
+    }
+
+    public bool CheckPartVictory()
+    {
+        return CurrentLevelPart.PartVCondition.CheckCondition();
+    }
+
+    public bool CheckRegionVictory()
+    {
+        return CurrentLevelRegion.RegionVCondition.CheckCondition();
+    }
+
+    public void TryReleaseHiddenObjects()
+    {
+        var gameConsidion = CurrentLevelPart.PartVCondition;
+        gameConsidion.CheckCondition();
+        WrappedFish.TryFreeSomeFish();
+    }
+
+    public bool AreMovesAvailable()
+    {
+        return (Moves < LevelSettings.MaxMoves);
+    }
+
+    public void ApplyWinBonus()
+    {
+        GuiManager.Instance.GuiPlayerForm.UpdateView(false);
+    }
+
+    public int MovesLeft()
+    {
+        var firstStar = LevelSettings.MaxMoves;
+        if (firstStar > 0)
+        {
+            return  firstStar - Moves;
+        }
+        else
+        {
+            return -1;
+        }
+    }
+
+    public string GetLossTooltip()
+    {
+        string result = string.Empty;
+        string movesMessage = LocalizationManager.Instance.GetStringByKey(LocalizationKeys.MovesEnded);
+        if (movesMessage != string.Empty)
+            result = movesMessage;
+
+        return result;
+    }
+
+    public float GetProgress()
+    {
+        return LevelSettings.VictoryCondition.GetProgress();
+    }
+
+    public float GetProgressTarget()
+    {
+        return LevelSettings.VictoryCondition.GetProgressTarget();
+    }
+
+    public int GetStars()
+    {
+        var stars = 0;
+        for (; stars < 3; stars++)
+        {
+            if(TurnEvents.ScoresCollected < LevelSettings.StarsCondition[stars] ) break;
+        }
+        return stars;
+    }
 }
