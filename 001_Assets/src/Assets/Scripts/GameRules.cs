@@ -150,10 +150,10 @@ public class GameRules
 
     public int MovesLeft()
     {
-        var firstStar = LevelSettings.MaxMoves;
-        if (firstStar > 0)
+        var maxMoves = LevelSettings.MaxMoves;
+        if (maxMoves > 0)
         {
-            return  firstStar - Moves;
+            return  maxMoves - Moves;
         }
         else
         {

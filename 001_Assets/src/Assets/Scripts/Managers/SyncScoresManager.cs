@@ -25,7 +25,7 @@ public class SyncScoresManager : MonoBehaviour
 
     private bool _sessionFirstSync = true;
     private List<PlayerRankingData> _friendsData;
-    private Dictionary<string, string> _socialIdToDbId;
+    private Dictionary<string, string> _dbIdToSocialId;
 
     public string ShowId
     {
@@ -46,7 +46,7 @@ public class SyncScoresManager : MonoBehaviour
         I = this;
         _firstSync = !PlayerPrefs.HasKey("FirstSync");
         _friendsData = new List<PlayerRankingData>();
-        _socialIdToDbId = new Dictionary<string, string>();
+        _dbIdToSocialId = new Dictionary<string, string>();
     }
 
     public void SetUniqueUserId(string id)
@@ -389,7 +389,7 @@ public class SyncScoresManager : MonoBehaviour
         for (int i = 0; i < friendsSocialIds.Length; i++)
         {
             string id = GetHashFromID(friendsSocialIds[i]);
-            _socialIdToDbId[id] = friendsSocialIds[i];
+            _dbIdToSocialId[id] = friendsSocialIds[i];
             form.AddField("friend_" + i, id);
         }
         return form;
@@ -398,7 +398,7 @@ public class SyncScoresManager : MonoBehaviour
     private string DbIdToSocialId(string dbId)
     {
         string socialId = string.Empty;
-        _socialIdToDbId.TryGetValue(dbId, out socialId);
+        _dbIdToSocialId.TryGetValue(dbId, out socialId);
         return socialId;
     }
     #endregion

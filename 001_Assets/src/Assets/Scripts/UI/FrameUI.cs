@@ -101,11 +101,11 @@ public class FrameUI : Frame, IChildEventHandlerUI
 
         if (ChildrenEventInitDict != null)
         {
-            var arrowsIter = from key in ChildrenEventInitDict.Keys where key.Split(',').Any(n => n.Equals(NameOnly(childName), StringComparison.OrdinalIgnoreCase)) select key;
+            var matchingKeys = from key in ChildrenEventInitDict.Keys where key.Split(',').Any(n => n.Equals(NameOnly(childName), StringComparison.OrdinalIgnoreCase)) select key;
 
-            foreach (var arrows in arrowsIter)
+            foreach (var key in matchingKeys)
             {
-                ChildrenEventInitDict[arrows](this, child);
+                ChildrenEventInitDict[key](this, child);
             }
         }
         else if (ChildrenNames != null && ChildrenNames.Any(n => NameOnly(n).Equals(childName, StringComparison.OrdinalIgnoreCase)))
@@ -144,11 +144,11 @@ public class FrameUI : Frame, IChildEventHandlerUI
 
         if (ChildrenEventDict != null)
         {
-            var arrowsIter = from key in ChildrenEventDict.Keys where key.Split(',').Any(n => n.Equals(childName, StringComparison.OrdinalIgnoreCase)) select key;
+            var matchingKeys = from key in ChildrenEventDict.Keys where key.Split(',').Any(n => n.Equals(childName, StringComparison.OrdinalIgnoreCase)) select key;
 
-            foreach (var arrows in arrowsIter)
+            foreach (var key in matchingKeys)
             {
-                ChildrenEventDict[arrows](this, child);
+                ChildrenEventDict[key](this, child);
             }
         }
         else if (ChildrenNames != null && ChildrenNames.Any(n => NameOnly(n).Equals(childName, StringComparison.OrdinalIgnoreCase)))
@@ -200,13 +200,13 @@ public class FrameUI : Frame, IChildEventHandlerUI
 
     private static int ChildCount(string name)
     {
-        var pos = name.Split("[]".ToCharArray());
-        if (pos.Length == 1)
+        var parts = name.Split("[]".ToCharArray());
+        if (parts.Length == 1)
         {
             return 1;
         }
 
-        var num = GetNum(pos[1]);
+        var num = GetNum(parts[1]);
         if (num == null || (num != null && num.Value <= 0))
         {
             return 1;

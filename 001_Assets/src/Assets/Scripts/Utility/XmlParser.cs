@@ -46,7 +46,7 @@ public static class XmlParser
                 messeges.Add(message);
             }
             messeges.RemoveAll(m => m.message == null || ParseMessage(m.message) == null);
-            List<SocialAPIMessage> cakeMails = new List<SocialAPIMessage>();
+            List<SocialAPIMessage> parsedMessages = new List<SocialAPIMessage>();
             try
             {
                 for (int i = 0; i < messeges.Count; i++)
@@ -58,7 +58,7 @@ public static class XmlParser
                     }
                     message.message = ParseMessage(message.message);
                     messeges.RemoveAt(i);
-                    cakeMails.Add(message);
+                    parsedMessages.Add(message);
                     i--;
                 }
             }
@@ -66,7 +66,7 @@ public static class XmlParser
             {
                 Debug.Log(e);
             }
-            return cakeMails.ToArray();
+            return parsedMessages.ToArray();
         }
         catch (XmlException e)
         {

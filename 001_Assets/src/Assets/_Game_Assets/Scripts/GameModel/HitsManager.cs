@@ -131,19 +131,19 @@ public class HitsManager
 		if (candy1 == null || candy2 == null) {
 			return;
 		}
-		bool isAllPositiveMuddy = false;
+		bool isWithMatch4V = false;
 		if (candy1.ElementType == ElementType.SuperFish && candy2.ElementType == ElementType.SuperMatch4V) {
-			isAllPositiveMuddy = true;
+			isWithMatch4V = true;
 		} 
 		else if (candy2.ElementType == ElementType.SuperFish && candy1.ElementType == ElementType.SuperMatch4V) {
-			isAllPositiveMuddy = true;
+			isWithMatch4V = true;
 		}
 			
 		List<GamePosition> excludePositions = new List<GamePosition> { first, second };
 		
 		GamePosition target = GetFishTarget (gameField, excludePositions);
 
-		ElementType eType = isAllPositiveMuddy ? ElementType.SuperFishMatch4 : ElementType.SuperFish3Color;
+		ElementType eType = isWithMatch4V ? ElementType.SuperFishMatch4 : ElementType.SuperFish3Color;
 		CandyInfo fm4 = new CandyInfo (eType, gameField.GetCandy (first).Info.Color);
 
 		HitFish fishMatch4Hit = new HitFish (HitType.FishAndM4, match, target, first, fm4);

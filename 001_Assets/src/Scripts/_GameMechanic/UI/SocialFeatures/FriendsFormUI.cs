@@ -296,14 +296,14 @@ public abstract class FriendsFormUI : FormUI
             var currentPlayerScore = LevelsController.GetLevelScore(highScoreLevelIndex);
             var offset = 0;
 
-            for (var lst = 0; lst < F.Count; lst++)
+            for (var row = 0; row < F.Count; row++)
             {
                 if (currentPlayerScore > 0 && offset == 0)
                 {
-                    if (lst >= realScores.Count || currentPlayerScore > highScoreList[lst].Score ||
-                        currentPlayerScore == highScoreList[lst].Score && UnityEngine.Random.value > 0.5f)
+                    if (row >= realScores.Count || currentPlayerScore > highScoreList[row].Score ||
+                        currentPlayerScore == highScoreList[row].Score && UnityEngine.Random.value > 0.5f)
                     {
-                        SetFriend(lst,
+                        SetFriend(row,
                             SocialFeaturesHelper.SelfSocilaData.Name,
                             FriendColor.Self,
                             (currentPlayerScore * 10).ToString(),
@@ -316,11 +316,11 @@ public abstract class FriendsFormUI : FormUI
                     }
                 }
 
-                var index = lst + offset;
+                var index = row + offset;
 
                 if (index < realScores.Count)
                 {
-                    SetFriend(lst,
+                    SetFriend(row,
                         SocialFeaturesHelper.GetFriendsName(highScoreList[index].SocialId),
                         FriendColor.Friend,
                         (highScoreList[index].Score * 10).ToString(),
@@ -331,7 +331,7 @@ public abstract class FriendsFormUI : FormUI
                 }
                 else
                 {
-                    SetFriend(lst);
+                    SetFriend(row);
                 }
             }
         }
