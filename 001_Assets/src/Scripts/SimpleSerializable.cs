@@ -15,8 +15,7 @@ public abstract class SimpleSerializable {
 				builder.Append(separator);
 			}
 		}
-		string result = builder.ToString();
-		return result;
+		return builder.ToString();
 	}
 
 	public bool TryDeserialize(string str)

@@ -70,9 +70,7 @@ public class EventTimer
 
     private static string TimeSpanToStringTillMinutes(TimeSpan time)
     {
-        string str = time.Minutes.ToString("00") + ":" + time.Seconds.ToString("00");
-
-        return str;
+        return time.Minutes.ToString("00") + ":" + time.Seconds.ToString("00");
     }
 
     private static string TimeSpanToStringTillHours(TimeSpan time)

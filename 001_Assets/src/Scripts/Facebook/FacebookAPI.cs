@@ -33,8 +33,7 @@ public class FacebookAPI : MonoBehaviour
     {
         get
         {
-            bool result = PPManager.GetBool(WasConnectedOnceKey, false);
-            return result;
+            return PPManager.GetBool(WasConnectedOnceKey, false);
         }
 
         private set
@@ -535,8 +534,7 @@ public class FacebookAPI : MonoBehaviour
     
     public static bool ExtraLivesForPostAvailable()
     {
-		bool bonusAvailable = _eventTimer.TimeExceeded (false) > 0;
-		return bonusAvailable;
+		return _eventTimer.TimeExceeded (false) > 0;
     }
 
     private static void OnHideUnity(bool isGameShown)

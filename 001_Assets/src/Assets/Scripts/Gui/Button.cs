@@ -249,8 +249,7 @@ namespace System
 		private bool TapMarginValid()
 		{
 			if (!checkTapMargin) return true;
-			var res = Vector2.Distance(ClickPos,GetCurrMousePos()) < tapMargin;
-			return res;
+			return Vector2.Distance(ClickPos,GetCurrMousePos()) < tapMargin;
 		}
 
 		protected Vector2 GetCurrMousePos()

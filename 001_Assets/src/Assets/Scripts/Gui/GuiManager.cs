@@ -782,8 +782,7 @@ public class GuiManager : MonoBehaviour
     public void OnLevelButtonPresed(int buttonTag)
     {
         //set settings for level
-        var t = GameController.I.StartLevel(buttonTag);
-        if (!t)
+        if (!GameController.I.StartLevel(buttonTag))
         {
             Debug.LogError("return " + buttonTag);
             return;

@@ -131,8 +131,6 @@ public class LivesCounter : MonoBehaviour
             return new DateTime(0);
         }
 
-        var completeTime = new DateTime(DateTime.Now.Ticks + _timer.TimeLeft.Ticks + Defines.LifeAddRate.Ticks * (MaxLives - CurrLives - 1));
-
-        return completeTime;
+        return new DateTime(DateTime.Now.Ticks + _timer.TimeLeft.Ticks + Defines.LifeAddRate.Ticks * (MaxLives - CurrLives - 1));
     }
 }

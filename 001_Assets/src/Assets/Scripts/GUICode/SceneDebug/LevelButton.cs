@@ -73,7 +73,6 @@ public class LevelButton : System.Button
 
     public Vector2 GetGlobalPosition()
     {
-        Vector3 v3 = transform.position;
-        return v3;
+        return transform.position;
     }
 }
