@@ -205,7 +205,7 @@ namespace SocialMessaging
             var messages = new List<SomMessage>();
             foreach (var internalMessage in internalMessages.MyMessages)
             {
-                if (internalMessage.MessageType == 1)
+                if (internalMessage.MessageType == (int) MessageType.Admin)
                 {
                     var somMessage = MessageToSomMessage(internalMessage);
                     _clientController.AdminMessage(somMessage.Message, somMessage.MessageArgument);

@@ -60,7 +60,7 @@ public class Booster
                 var pos = new GamePosition(target.x + dx, target.y + dy);
                 if (field.IsPosInView(pos))
                 {
-                    hits.Add(new Hit(HitType.SingleCandyHitSpecial, new Match(), pos, 0f));
+                    hits.Add(new Hit(HitType.SingleCandyHitSpecial, new Match(), pos, Delay.None));
                 }
             }
         }

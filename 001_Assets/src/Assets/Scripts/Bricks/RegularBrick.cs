@@ -4,7 +4,7 @@ public class RegularBrick : LogicBrick
 {
 	public RegularBrick(ElementType type) : base(type)
 	{
-        Flags = 2319;
+        Flags = RegularFlags;
 	}
 
 	public override LogicElement CreateInstance()

@@ -20,7 +20,7 @@ public class LivesCounter : MonoBehaviour
         get { return _currLives; }
         set
         {
-            if (value == 4 && _currLives == MaxLives)
+            if (value == MaxLives - 1 && _currLives == MaxLives)
             {
                 _timer.LastEvent = DateTime.UtcNow;
                 PPManager.SetLastEventTime(TimeType.Lives, _timer.LastEvent);

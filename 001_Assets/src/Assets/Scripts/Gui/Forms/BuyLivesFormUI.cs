@@ -208,7 +208,7 @@ public class BuyLivesFormUI : FormUI, ILivesGoldPanel
     void OnApplicationQuit()
     {
         //notification armor
-        if (LivesCounter.CurrLives < 5)
+        if (LivesCounter.CurrLives < LivesCounter.MaxLives)
         {
             if (_tglNotiffier.isOn) NotificationsController.EnableMaxLivesNotification();
             else NotificationsController.DisableMaxLivesNotification();
@@ -224,7 +224,7 @@ public class BuyLivesFormUI : FormUI, ILivesGoldPanel
         if (pauseStatus == true)
         {
             //notification armor
-            if (LivesCounter.CurrLives < 5)
+            if (LivesCounter.CurrLives < LivesCounter.MaxLives)
             {
                 if (_tglNotiffier.isOn) NotificationsController.EnableMaxLivesNotification();
                 else NotificationsController.DisableMaxLivesNotification();

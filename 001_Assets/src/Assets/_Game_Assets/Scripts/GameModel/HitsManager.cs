@@ -745,7 +745,7 @@ public class HitsManager
 		foreach (GamePosition position in positions) {
 			Candy candy = GameField.I.GetCandy (position);
 			if (candy != null && candy.ElementType == ElementType.Swirl) {
-				GameField.I.AddHit (new Hit (HitType.SingleCandyHit, new Match(), position, 0));
+				GameField.I.AddHit (new Hit (HitType.SingleCandyHit, new Match(), position, Delay.None));
 			}
 		}  
 	}
@@ -755,7 +755,7 @@ public class HitsManager
 		foreach (GamePosition position in positions) {
 			Candy candy = GameField.I.GetCandy (position);
 			if (candy != null) {
-				GameField.I.AddHit (new Hit (HitType.SingleCandyHit, new Match (), position, 0));
+				GameField.I.AddHit (new Hit (HitType.SingleCandyHit, new Match (), position, Delay.None));
 			}
 		}  
 	}
