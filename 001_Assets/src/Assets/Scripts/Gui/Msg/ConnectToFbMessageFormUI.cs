@@ -57,13 +57,13 @@ public class ConnectToFbMessageFormUI : CustomMessageFormUI
     {
         get
         {
-            return base.ChildrenEventInitDict.Union(ConvertFDType(_childrenEventInitDict)).ToDictionary(k => k.Key, v => v.Value);
+            return Union(base.ChildrenEventInitDict, _childrenEventInitDict);
         }
     }
 
     protected override Dictionary<string, FrameAction> ChildrenEventDict
     {
-        get { return base.ChildrenEventDict.Union(ConvertFDType(_childrenEventDict)).ToDictionary(k => k.Key, v => v.Value); }
+        get { return Union(base.ChildrenEventDict, _childrenEventDict); }
     }
 
     protected override bool CheckShowWP8()

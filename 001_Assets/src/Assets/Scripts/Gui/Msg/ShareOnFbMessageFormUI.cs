@@ -53,12 +53,12 @@ public class ShareOnFbMessageFormUI : CustomMessageFormUI
 
     protected override Dictionary<string, FrameAction> ChildrenEventInitDict
     {
-        get { return base.ChildrenEventInitDict.Union(FrameUI.ConvertFDType<ShareOnFbMessageFormUI>(_childrenEventInitDict)).ToDictionary(k => k.Key, v => v.Value); }
+        get { return Union(base.ChildrenEventInitDict, _childrenEventInitDict); }
     }
 
     protected override Dictionary<string, FrameAction> ChildrenEventDict
     {
-        get { return base.ChildrenEventDict.Union(FrameUI.ConvertFDType<ShareOnFbMessageFormUI>(_childrenEventDict)).ToDictionary(k => k.Key, v => v.Value); }
+        get { return Union(base.ChildrenEventDict, _childrenEventDict); }
     }
 
     protected override bool CheckShowWP8()
