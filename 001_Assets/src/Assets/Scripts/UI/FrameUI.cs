@@ -217,7 +217,7 @@ public class FrameUI : Frame, IChildEventHandlerUI
 
     protected static Dictionary<string, FrameAction> Union<T>(Dictionary<string, FrameAction> D1, Dictionary<string, FrameAction<T>> D2)
     {
-        return ((IEnumerable<KeyValuePair<string, FrameAction>>)D1).Union(ConvertFDType(D2)).GroupBy(pair => pair.Key).ToDictionary(group => group.Key, group => group.Last().Value);
+        return FrameUIExtensions.Union(D1, D2);
     }
 
     protected static string[] Union(string[] a1, string[] a2)
